@@ -1,0 +1,27 @@
+namespace MiveDex.ClientGraphicsView
+{
+    partial class UcTickChartHost
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "UcTickChartHost";
+            this.Size = new System.Drawing.Size(722, 287);
+            this.Load += new System.EventHandler(this.UcTickChartHost_Load);
+            this.ResumeLayout(false);
+        }
+    }
+}

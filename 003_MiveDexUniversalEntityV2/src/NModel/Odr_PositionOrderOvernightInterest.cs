@@ -1,0 +1,33 @@
+using System;
+using System.Runtime.Serialization.Formatters.Binary;
+using MiveDex.UniversalV2;
+
+namespace MiveDex.UniversalEntityV2.NModel
+{
+    /// <summary>
+    /// Tags come from public member order under ImplicitFields.AllPublic; reordering properties
+    /// changes the wire format, so append new ones at the end.
+    /// </summary>
+    [Serializable]
+    [ProtoBuf.ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = ProtoBuf.ImplicitFields.AllPublic)]
+    public class Odr_PositionOrderOvernightInterest : IIPlatformEntity, IPlatformBase
+    {
+        public string Col_Nva_PositionOrder_PositionOrderGUID { get; set; }
+
+        public string Col_Nva_PositionOrder_PositionOrderNum { get; set; }
+
+        public decimal Col_Dec_PositionOrder_OvernightInterest { get; set; }
+
+        public string Col_Nva_PositionOrder_UserGUID { get; set; }
+
+        public DateTime Col_Dat_OperateTime { get; set; }
+
+        public string Col_Nva_HashValue { get; set; }
+
+        /// <summary>
+        /// Salt accompanies the hash value and must be kept together with it when the charge record
+        /// is copied.
+        /// </summary>
+        public string Col_Nva_Salt { get; set; }
+    }
+}
