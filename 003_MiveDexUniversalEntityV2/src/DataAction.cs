@@ -47,6 +47,11 @@ namespace MiveDex.UniversalEntityV2
         /// <summary>
         /// 添加或修改
         /// </summary>
-        AddOrUpdate = 0x0040 // 添加或修改
+        AddOrUpdate = 0x0040, // 添加或修改
+
+        /// <summary>
+        /// 数据加载完成
+        /// </summary>
+        DataComplete = 0x0080 // 数据加载完成
     }
 }

@@ -50,7 +50,7 @@ namespace MiveDex.UniversalEntityV2
 
         public void Add(TKey key, MessagePackage value)
         {
-            base.Add(key, new ProtoObject<MessagePackage>(value));
+            base.Add(key, value);
         }
     }
     

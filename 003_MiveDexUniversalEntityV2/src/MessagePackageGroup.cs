@@ -48,6 +48,16 @@ namespace MiveDex.UniversalEntityV2
         /// <summary>
         /// 统一后台 报表统计
         /// </summary>
-        ManageReport = 128
+        ManageReport = 128,
+
+        /// <summary>
+        /// 强制刷新数据
+        /// </summary>
+        ForceRefreshData = 256,
+
+        /// <summary>
+        /// 需要客户端确认的心跳消息
+        /// </summary>
+        HeartbeatConfirmationMessage = 512
     }
 }

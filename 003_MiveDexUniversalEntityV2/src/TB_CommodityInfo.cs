@@ -3,7 +3,6 @@ using System.Data;
 using MiveDex.UniversalV2;
 using ProtoBuf;
 using System.ComponentModel.DataAnnotations;
-using STORM.Data;
 
 namespace MiveDex.UniversalEntityV2
 {

@@ -367,6 +367,56 @@ namespace MiveDex.UniversalEntityV2
         /// <summary>
         ///   分时
         /// </summary>
-        TimeTrend
+        TimeTrend,
+
+        /// <summary>
+        ///   K线：单商品历史
+        /// </summary>
+        ExchngCandle_SymbleHistory,
+
+        /// <summary>
+        ///   K线：多商品历史
+        /// </summary>
+        ExchngCandle_MultipleHistory,
+
+        /// <summary>
+        ///   K线：刷新多商品历史
+        /// </summary>
+        ExchngCandle_FlushMutilpleHistory,
+
+        /// <summary>
+        ///   K线：订阅实时
+        /// </summary>
+        ExchngCandle_SubscribeRealtime,
+
+        /// <summary>
+        ///   K线：刷新单商品历史
+        /// </summary>
+        ExchngCandle_FlushSymboleHistory,
+
+        /// <summary>
+        ///   K线：刷新订阅实时
+        /// </summary>
+        ExchngCandle_FlushSubscribeRealtime,
+
+        /// <summary>
+        ///   K线：自定义指数
+        /// </summary>
+        ExchngCandle_CustomerIndex,
+
+        /// <summary>
+        ///   K线：自定义指数历史
+        /// </summary>
+        ExchngCandle_CustomerIndexHistory,
+
+        /// <summary>
+        ///   可用的策略选项
+        /// </summary>
+        TbPolicyOptionsAvailable,
+
+        /// <summary>
+        ///   客户报表总行数
+        /// </summary>
+        ClientReportTotailRows
     }
 }

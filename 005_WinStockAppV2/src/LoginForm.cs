@@ -392,7 +392,7 @@ namespace WinStockAppV2
         private bool JudgeUser(string loginId)
         {
             string guid = string.Empty;
-            var orderArr = ClientCacheEx.Instance.Get(TsNetDataTablesType.TRANSACTION.ToString());
+            var orderArr = ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
             if (orderArr != null)
             {
                 var entity = orderArr[0] as ClientUtilityEntityNetTran;
@@ -458,7 +458,7 @@ namespace WinStockAppV2
         /// </summary>
         private void SaveDataToGlobal()
         {
-            var entityArr = ClientCacheEx.Instance.Get(TsNetDataTablesType.TRANSACTION.ToString());
+            var entityArr = ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
             if (entityArr != null)
             {
                 var entity = entityArr[0] as ClientUtilityEntityNetTran;
@@ -509,7 +509,7 @@ namespace WinStockAppV2
             //把按钮置为可点击
             buttonLogin.Enabled = true;
             //根据情况调换
-            if (netAgency == NetAgency.CHINANET)
+            if (netAgency == NetAgency.ChinaTelecom)
             {
                 er = "电信";
                 yes = "联通";
@@ -854,17 +854,17 @@ namespace WinStockAppV2
         {
             if ((strPage.IndexOf("CHINANET") != -1) || (strPage.IndexOf("China Telecom") != -1))
             {
-                netAgency = NetAgency.CHINANET;
+                netAgency = NetAgency.ChinaTelecom;
                 return;
             }
             if ((strPage.IndexOf("UNICOM") != -1) || (strPage.IndexOf("China United Network") != -1) || (strPage.IndexOf("chinaunicom") != -1))
             {
-                netAgency = NetAgency.UNICOM;
+                netAgency = NetAgency.ChinaUnicom;
                 return;
             }
             if ((strPage.IndexOf("CMNET") != -1) || (strPage.IndexOf("China Mobile") != -1) || (strPage.IndexOf("chinamobile") != -1))
             {
-                netAgency = NetAgency.UNICOM;
+                netAgency = NetAgency.ChinaUnicom;
                 return;
             }
         }
@@ -899,7 +899,7 @@ namespace WinStockAppV2
                 {
                     count++;
                     //默认联通
-                    netAgency = NetAgency.UNICOM;
+                    netAgency = NetAgency.ChinaUnicom;
                     if (response != null)
                     {
                         response.Close();
@@ -931,7 +931,7 @@ namespace WinStockAppV2
                     {
                         count++;
                         //默认联通
-                        netAgency = NetAgency.UNICOM;
+                        netAgency = NetAgency.ChinaUnicom;
                         if (response != null)
                         {
                             response.Close();
@@ -963,7 +963,7 @@ namespace WinStockAppV2
                     {
                         count++;
                         //默认联通
-                        netAgency = NetAgency.UNICOM;
+                        netAgency = NetAgency.ChinaUnicom;
                         if (response != null)
                         {
                             response.Close();
@@ -992,7 +992,7 @@ namespace WinStockAppV2
                         {
                             count++;
                             //默认联通
-                            netAgency = NetAgency.UNICOM;
+                            netAgency = NetAgency.ChinaUnicom;
                             if (response != null)
                             {
                                 response.Close();
@@ -1008,10 +1008,10 @@ namespace WinStockAppV2
             Text = Text + @"--IP(" + IpAddress + @")";
             switch (netAgency)
             {
-                case NetAgency.UNICOM:
+                case NetAgency.ChinaUnicom:
                     textBoxServer.SkinTxt.Text = @"联通服务器";
                     break;
-                case NetAgency.CHINANET:
+                case NetAgency.ChinaTelecom:
                     textBoxServer.SkinTxt.Text = @"电信服务器";
                     break;
             }
@@ -1054,7 +1054,7 @@ namespace WinStockAppV2
             if (_listTimeSpeed.Count > 0
                 && _listTimeSpeed[0].Time == int.MaxValue)
             {
-                netAgency = NetAgency.UNICOM;
+                netAgency = NetAgency.ChinaUnicom;
             }
             else
             {

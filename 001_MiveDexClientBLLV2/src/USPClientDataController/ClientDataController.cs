@@ -139,7 +139,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
             // of the expected entity type and appends them under a fixed cache key.
             switch (e.DataTablesType)
             {
-                case TsNetDataTablesType.Order_CloseOrder:
+                case TsNetDataTablesType.CloseOrder:
                     var closeTemp = new List<IPlatformBase>();
                     foreach (var ix in e.Items)
                     {
@@ -153,7 +153,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                     // accumulate unless the key is cleared elsewhere.
                     ClientCacheEx.Instance.Append("_CloseOrder", closeTemp);
                     break;
-                case TsNetDataTablesType.Order_PositionOrder:
+                case TsNetDataTablesType.PositionOrder:
                     var posTemp = new List<IPlatformBase>();
                     foreach (var ix in e.Items)
                     {
@@ -165,7 +165,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                     }
                     ClientCacheEx.Instance.Append("_PositionOrder", posTemp);
                     break;
-                case TsNetDataTablesType.Order_LimitOrder:
+                case TsNetDataTablesType.LimitOrder:
                     var limitTemp = new List<IPlatformBase>();
                     foreach (var ix in e.Items)
                     {
@@ -203,7 +203,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                     }
                     ClientCacheEx.Instance.Append("_CandleEntityNet", symbolCandleTemp);
                     break;
-                case TsNetDataTablesType.TB_UserLoginAndExitHistory:
+                case TsNetDataTablesType.UserLoginAndExitHistory:
                     var login = new List<IPlatformBase>();
                     foreach (var ix in e.Items)
                     {
@@ -303,7 +303,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
 
                 switch (tPack.TablesTypes)
                 {
-                    case TsNetDataTablesType.Order_PositionOrder:
+                    case TsNetDataTablesType.PositionOrder:
                         IList<IPlatformBase> tPosList = new List<IPlatformBase>();
                         // Values are mapped to the entity type before being copied into a
                         // base-typed list; empty results are skipped so no key is added for them.
@@ -319,7 +319,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
 
                         this._mOrderList.Add("ViewPositionOrder", tPosList);
                         break;
-                    case TsNetDataTablesType.Order_CloseOrder:
+                    case TsNetDataTablesType.CloseOrder:
                         // Repeats the outer empty check; never true at this point.
                         if (tPack.Values == null || tPack.Values.Count <= 0) continue;
 
@@ -336,7 +336,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
 
                         this._mOrderList.Add("ViewCloseOrder", tCloseList);
                         break;
-                    case TsNetDataTablesType.Order_LimitOrder:
+                    case TsNetDataTablesType.LimitOrder:
                         IList<IPlatformBase> tLimitList = new List<IPlatformBase>();
                         Odr_LimitOrder[] limits = ObjectConvertor.ToList<Odr_LimitOrder, Odr_LimitOrder>(tPack.Values).ToArray();
 
@@ -349,7 +349,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
 
                         this._mOrderList.Add("ViewLimitOrder", tLimitList);
                         break;
-                    case TsNetDataTablesType.TB_UserLoginAndExitHistory:
+                    case TsNetDataTablesType.UserLoginAndExitHistory:
                         IList<IPlatformBase> tLoginHostList = new List<IPlatformBase>();
                         TB_UserLoginAndExitHistory[] UserLoginAndExitHistory = ObjectConvertor.ToList<TB_UserLoginAndExitHistory, TB_UserLoginAndExitHistory>(tPack.Values).ToArray();
 

@@ -4,8 +4,6 @@ namespace MiveDex.UniversalEntityV2.NModel
 
     using System;
     using System.ComponentModel;
-    using MiveDex.Universal.CalvaVia;
-    using MiveDex.Universal.CalvaVia.Msg;
 
     #endregion
 

@@ -8,7 +8,7 @@ namespace MiveDex.UniversalEntityV2.NModel
     /// constructor or field initialisers; anything missing from the stream keeps its type default.
     /// </summary>
     [global::System.Serializable]
-    [global::ProtoBuf.ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = global::ProtoBuf.ImplicitFields.PublicProperties)]
+    [global::ProtoBuf.ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = global::ProtoBuf.ImplicitFields.AllPublic)]
     public class Odr_PositionOrderSettlementHistory : global::MiveDex.UniversalEntityV2.IIPlatformEntity, global::MiveDex.UniversalV2.IPlatformBase
     {
         /// <summary>

@@ -7,7 +7,7 @@ namespace MiveDex.UniversalEntityV2.NModel
     /// deserialising runs no constructor or initialisers.
     /// </summary>
     [global::System.Serializable]
-    [global::ProtoBuf.ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = global::ProtoBuf.ImplicitFields.PublicProperties)]
+    [global::ProtoBuf.ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = global::ProtoBuf.ImplicitFields.AllPublic)]
     public class Odr_StopProfitAndLossHistory : global::MiveDex.UniversalEntityV2.IIPlatformEntity, global::MiveDex.UniversalV2.IPlatformBase
     {
         private global::System.String _col_Nva_StopProfitAndLossHistoryGUID;

@@ -8,7 +8,7 @@ namespace MiveDex.UniversalEntityV2.NModel
     /// Deserialised values left absent stay null.
     /// </summary>
     [global::System.Serializable]
-    [ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = global::ProtoBuf.ImplicitFields.PublicProperties)]
+    [ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = global::ProtoBuf.ImplicitFields.AllPublic)]
     public sealed class TbGoodsConfig : global::MiveDex.UniversalEntityV2. IIPlatformEntity, global::MiveDex.UniversalV2.IPlatformBase
 	{
 		#region Property Defintion

@@ -223,7 +223,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
         private void CreateChartViewTabPage(ViewStockItem stock)
         {
-            var kind = CandleKind.MO;
+            var kind = CandleKind.Mn;
             var page = new NeoTabPage { AutoScroll = true, BackColor = System.Drawing.Color.Transparent, IsCloseable = true, Text = string.Format("{0}线 - {1}", kind, stock.ProductNameText) };
 
             m_timeTrendControl.SetName(stock.ProductNameText);
@@ -239,7 +239,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             mTeeChartHost.Dock = DockStyle.Fill;
             page.Controls.Clear();
             page.Controls.Add(mTeeChartHost);
-            mTeeChartHost.Kind = CandleKind.MO;
+            mTeeChartHost.Kind = CandleKind.Mn;
             mTeeChartHost.OnCandleShowSingleHandle += mTeeChartHost_OnCandleShowSingleHandle;
             mTeeChartHost.ShowLineStyleHandle += mTeeChartHost_ShowLineStyleHandle;
             CvCandleShortCutHandler += mTeeChartHost.SwitchCandleHandler;
@@ -266,12 +266,12 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                 mList.Add(mUpCommityView);
                             }
                         }
-                        SymbolHistoryExpand(mList, CandleKind.MO);
+                        SymbolHistoryExpand(mList, CandleKind.Mn);
                     }
                 }
                 else
                 {
-                    GetCandleFromServer(CandleKind.MO, stock.GoodsId);
+                    GetCandleFromServer(CandleKind.Mn, stock.GoodsId);
                 }
             }
         }
@@ -323,7 +323,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             else if (pSingleData is MessageDataExpand)
             {
                 var e = pSingleData as MessageDataExpand;
-                if (e.MessageCategory == MessagePackageGroup.SymbolExpand)
+                if (e.MessageCategory == MessagePackageGroup.CategoryChartHistory)
                 {
 
                     if (e.MessagePackageList[0].TablesTypes == TsNetDataTablesType.TimeTrend)
@@ -490,63 +490,63 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         {
             switch (type)
             {
-                case TsNetDataTablesType.SymbolM1Expand:
+                case TsNetDataTablesType.M1History:
                     {
                         teeChartHost.Kind = CandleKind.M1;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolM5Expand:
+                case TsNetDataTablesType.M5History:
                     {
                         teeChartHost.Kind = CandleKind.M5;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolM15Expand:
+                case TsNetDataTablesType.M15History:
                     {
                         teeChartHost.Kind = CandleKind.M15;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolM30Expand:
+                case TsNetDataTablesType.M30History:
                     {
                         teeChartHost.Kind = CandleKind.M30;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolH1Expand:
+                case TsNetDataTablesType.H1History:
                     {
                         teeChartHost.Kind = CandleKind.H1;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolH2Expand:
+                case TsNetDataTablesType.H2History:
                     {
                         teeChartHost.Kind = CandleKind.H2;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolH4Expand:
+                case TsNetDataTablesType.H4History:
                     {
                         teeChartHost.Kind = CandleKind.H4;
                     }
                     break;
 
-                case TsNetDataTablesType.SymbolD1Expand:
+                case TsNetDataTablesType.D1History:
                     {
                         teeChartHost.Kind = CandleKind.D1;
                     }
                     break;
 
-                case TsNetDataTablesType.WK:
+                case TsNetDataTablesType.WHistory:
                     {
-                        teeChartHost.Kind = CandleKind.WK;
+                        teeChartHost.Kind = CandleKind.W;
                     }
                     break;
 
-                case TsNetDataTablesType.MO:
+                case TsNetDataTablesType.MnHistory:
                     {
-                        teeChartHost.Kind = CandleKind.MO;
+                        teeChartHost.Kind = CandleKind.Mn;
                     }
                     break;
 
@@ -868,11 +868,11 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     }
                     break;
 
-                case CandleKind.WK:
+                case CandleKind.W:
                     {
                         var entity = new SymbolHistoryRequest
                         {
-                            SymbolType = CandleKind.WK,
+                            SymbolType = CandleKind.W,
                             GoodsId = goodId,
                             UserGuid = userInfo.UserInfo.Col_Nva_UserGUID
                         };
@@ -884,11 +884,11 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     }
                     break;
 
-                case CandleKind.MO:
+                case CandleKind.Mn:
                     {
                         var entity = new SymbolHistoryRequest
                         {
-                            SymbolType = CandleKind.MO,
+                            SymbolType = CandleKind.Mn,
                             GoodsId = goodId,
                             UserGuid = userInfo.UserInfo.Col_Nva_UserGUID
                         };

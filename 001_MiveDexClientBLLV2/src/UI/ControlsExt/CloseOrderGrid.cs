@@ -319,9 +319,9 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         {
             switch (pActionBase)
             {
-                // Only Add is handled; any other action leaves the grid unchanged. pDataList must
+                // Only AddNew is handled; any other action leaves the grid unchanged. pDataList must
                 // not be null.
-                case DataAction.Add://添加
+                case DataAction.AddNew://添加
                     foreach (var i in pDataList)
                     {
                        

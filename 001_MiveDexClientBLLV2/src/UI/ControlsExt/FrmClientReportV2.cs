@@ -21,7 +21,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         /// <summary>
         /// 当前要查看的报表类型
         /// </summary>
-        private ClientReportRequestType currentSelectReport = ClientReportRequestType.UserCommodityQuotationEnable;
+        private ClientReportRequestType currentSelectReport = ClientReportRequestType.Default;
 
         /// <summary>
         /// 列名集合
@@ -131,7 +131,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             fundtypecol.Add(new KeyValuePair<string, string>("Occupical", "占用冻结"));
             fundtypecol.Add(new KeyValuePair<string, string>("AccountOfMoeny", "可用预付款"));
             //报表一（客户资金汇总）
-            _columnDictionary.Add(ClientReportRequestType.FundAllGather, fundtypecol);
+            _columnDictionary.Add(ClientReportRequestType.AccountSummaryReport, fundtypecol);
 
             List<KeyValuePair<string, string>> subaccountFundtype = new List<KeyValuePair<string, string>>();
             subaccountFundtype.Add(new KeyValuePair<string, string>("RowNumbe", "编号"));
@@ -145,7 +145,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             subaccountFundtype.Add(new KeyValuePair<string, string>("OperateTime", "时间"));
 
             //报表二（子账户资金流水）
-            _columnDictionary.Add(ClientReportRequestType.SubaccountFundsFlow, subaccountFundtype);
+            _columnDictionary.Add(ClientReportRequestType.AccountUseHistoryReport, subaccountFundtype);
 
             List<KeyValuePair<string, string>> positionOrderDetall = new List<KeyValuePair<string, string>>();
             positionOrderDetall.Add(new KeyValuePair<string, string>("RowNumbe", "编号"));
@@ -159,7 +159,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             positionOrderDetall.Add(new KeyValuePair<string, string>("OpenCommission", "开仓佣金"));
             positionOrderDetall.Add(new KeyValuePair<string, string>("CreateTime", "开仓时间"));
             //报表三（持仓订单列表）
-            _columnDictionary.Add(ClientReportRequestType.UserPositionOrder, positionOrderDetall);
+            _columnDictionary.Add(ClientReportRequestType.PositionOrderReport, positionOrderDetall);
 
             List<KeyValuePair<string, string>> closePositionOrderDetall = new List<KeyValuePair<string, string>>(); ;
             closePositionOrderDetall.Add(new KeyValuePair<string, string>("RowNumbe", "编号"));
@@ -177,7 +177,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             closePositionOrderDetall.Add(new KeyValuePair<string, string>("Po_CreateTime", "开仓时间"));
             closePositionOrderDetall.Add(new KeyValuePair<string, string>("Co_CreateTime", "平仓时间"));
             //报表四（平仓记录）
-            _columnDictionary.Add(ClientReportRequestType.PositionClose, closePositionOrderDetall);
+            _columnDictionary.Add(ClientReportRequestType.CloseOrderReport, closePositionOrderDetall);
 
             List<KeyValuePair<string, string>> entrustOrderDetall = new List<KeyValuePair<string, string>>(); ;
             entrustOrderDetall.Add(new KeyValuePair<string, string>("RowNumbe", "编号"));
@@ -190,7 +190,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             entrustOrderDetall.Add(new KeyValuePair<string, string>("StopProfitPrice", "成交止盈"));
             entrustOrderDetall.Add(new KeyValuePair<string, string>("CreateTime", "订单时间"));
             //报表五（委托挂单）
-            _columnDictionary.Add(ClientReportRequestType.UserEntrustOrder, entrustOrderDetall);
+            _columnDictionary.Add(ClientReportRequestType.LimitOrderReport, entrustOrderDetall);
 
             #endregion
 
@@ -264,7 +264,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         int totalCount = 0;
                         // When only a total-rows part arrives, the empty table created above is
                         // cached under this default type.
-                        ClientReportRequestType clientReportBase = ClientReportRequestType.UserCommodityQuotationEnable;
+                        ClientReportRequestType clientReportBase = ClientReportRequestType.Default;
 
                         // The message may hold one table part and one total-rows part, in either
                         // order. If several table parts arrive, the last one decoded wins, and its
@@ -273,44 +273,44 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         {
                             switch (item.TablesTypes)
                             {
-                                case TsNetDataTablesType.FundAllGatherTypeDataTable:
+                                case TsNetDataTablesType.ClientReportAccountSummaryReport:
                                     {
                                         //客户资金汇总
-                                        clientReportBase = ClientReportRequestType.FundAllGather;
+                                        clientReportBase = ClientReportRequestType.AccountSummaryReport;
                                         MessagePackageByte messageByte = item;  //这是反序列化
                                         dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
                                         break;
                                     }
-                                case TsNetDataTablesType.SubaccountFundsFlowDataTabless:
+                                case TsNetDataTablesType.ClientReportAccountUseHistoryReport:
                                     {
                                         //子账户资金流水
                                         MessagePackageByte messageByte = item;
                                         dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
-                                        clientReportBase = ClientReportRequestType.SubaccountFundsFlow;
+                                        clientReportBase = ClientReportRequestType.AccountUseHistoryReport;
                                         break;
                                     }
-                                case TsNetDataTablesType.PositionCloseDataTable:
+                                case TsNetDataTablesType.ClientReportCloseOrderReport:
                                     {
                                         //平仓记录
                                         MessagePackageByte messageByte = item;
                                         dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
-                                        clientReportBase = ClientReportRequestType.PositionClose;
+                                        clientReportBase = ClientReportRequestType.CloseOrderReport;
                                         break;
                                     }
-                                case TsNetDataTablesType.UserEntrustOrderDataTable:
+                                case TsNetDataTablesType.ClientReportLimitOrderReport:
                                     {
                                         //挂单
                                         MessagePackageByte messageByte = item;
                                         dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
-                                        clientReportBase = ClientReportRequestType.UserEntrustOrder;
+                                        clientReportBase = ClientReportRequestType.LimitOrderReport;
                                         break;
                                     }
-                                case TsNetDataTablesType.UserPositionOrderDataTable:
+                                case TsNetDataTablesType.ClientReportPositionOrderReport:
                                     {
                                         //持仓订单列表
                                         MessagePackageByte messageByte = item;
                                         dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
-                                        clientReportBase = ClientReportRequestType.UserPositionOrder;
+                                        clientReportBase = ClientReportRequestType.PositionOrderReport;
                                         break;
                                     }
                                 case TsNetDataTablesType.ClientReportTotailRows:
@@ -427,7 +427,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         /// </summary>
         private void ViewData()
         {
-            KeyValuePair<Enum, string> kv = new KeyValuePair<Enum, string>(ClientReportRequestType.UserCommodityQuotationEnable, string.Empty);
+            KeyValuePair<Enum, string> kv = new KeyValuePair<Enum, string>(ClientReportRequestType.Default, string.Empty);
             //获取 类型
             this.Invoke(new MethodInvoker(() => { kv = (KeyValuePair<Enum, string>)comboBox1.SelectedItem; }));
             // The cast works because InitReportType binds the combo box to KeyValuePair<Enum,
@@ -441,7 +441,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             {
                 // The detail menu is enabled only for open positions and closed trades. Those are
                 // the only reports whose rows carry an order number the detail view can use.
-                if (t == ClientReportRequestType.UserPositionOrder || t == ClientReportRequestType.PositionClose)
+                if (t == ClientReportRequestType.PositionOrderReport || t == ClientReportRequestType.CloseOrderReport)
                 {
                     this.m_showDetail = true;
                 }
@@ -593,7 +593,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
                 // currentSelectReport is set by ViewData. It therefore names the report currently
                 // bound to the grid, which decides which column holds the order number.
-                if (this.currentSelectReport == ClientReportRequestType.UserPositionOrder)
+                if (this.currentSelectReport == ClientReportRequestType.PositionOrderReport)
                 {
                     //持仓订单列表
                     if (loginUsr != null && !row.IsNewRow)
@@ -609,7 +609,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         }
                     }
                 }
-                else if (this.currentSelectReport == ClientReportRequestType.PositionClose)
+                else if (this.currentSelectReport == ClientReportRequestType.CloseOrderReport)
                 {
                     //平仓订单列表
                     if (loginUsr != null && !row.IsNewRow)

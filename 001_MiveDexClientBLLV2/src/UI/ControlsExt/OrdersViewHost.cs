@@ -365,7 +365,7 @@ popupNotifier1.Popup();
                                 // Notices come from the login config, so this tab shows what was
                                 // present at login.
                                 if (notice != null && notice.Count > 0)
-                                    _mSysNotifyGrid.UpdatePlatformData(tbNoticeList, DataAction.Read);
+                                    _mSysNotifyGrid.UpdatePlatformData(tbNoticeList, DataAction.AddNew);
                             }
                         }
                     }
@@ -410,8 +410,8 @@ popupNotifier1.Popup();
             // Price ticks are applied as Update to the position and limit grids only.
             if (pData is ImmediatelyPriceExpand)
             {
-                _mPosOrderGrid.UpdatePlatformData(pData, DataAction.Update);
-                _mLimitOrderGrid.UpdatePlatformData(pData, DataAction.Update);
+                _mPosOrderGrid.UpdatePlatformData(pData, DataAction.UpDate);
+                _mLimitOrderGrid.UpdatePlatformData(pData, DataAction.UpDate);
             }
             else if (pData is MessageDataExpand)
             {
@@ -420,7 +420,7 @@ popupNotifier1.Popup();
                 if (pMe.Status)
                 {
                     // A force-refresh batch has every package retagged with
-                    // DataAction.ForceRefreshData. The order grids and
+                    // DataAction.Refresh. The order grids and
                     // ClientUtilityEntityNetTranNotify then receive that action instead of the one
                     // each package carried.
                     if (pMe.MessageCategory == MessagePackageGroup.ForceRefreshData)
@@ -428,7 +428,7 @@ popupNotifier1.Popup();
                         List<MessagePackage> messagePackages = new List<MessagePackage>();
                         foreach (MessagePackage messagePackage in pMe.MessagePackageList)
                         {
-                            messagePackage.TableAction = DataAction.ForceRefreshData;
+                            messagePackage.TableAction = DataAction.Refresh;
                             messagePackages.Add(messagePackage);
                         }
                         pMe.MessagePackageList = messagePackages;
@@ -451,7 +451,7 @@ popupNotifier1.Popup();
                 {
                     ps.Add(deliveryOrder);
                 }
-                _deliveryOrderGrid.UpdatePlatformData(ps, DataAction.NotifyDlieveryOrderChanged);
+                _deliveryOrderGrid.UpdatePlatformData(ps, DataAction.Notify);
             }
 
         }
@@ -492,15 +492,15 @@ popupNotifier1.Popup();
 
                 switch (pAction)
                 {
-                    case DataAction.Create:
-                    case DataAction.Update:
-                    case DataAction.ForceRefreshData:
+                    case DataAction.AddNew:
+                    case DataAction.UpDate:
+                    case DataAction.Refresh:
                         {
                             // Removed before Add so the cache holds only the newly pushed config
                             // under this key. Create, Update and ForceRefreshData all replace it;
                             // any other action leaves the cache as it was.
-                            ClientCacheEx.Instance.Remove(TsNetDataTablesType.TbUserClientConfig.ToString());
-                            ClientCacheEx.Instance.Add(TsNetDataTablesType.TbUserClientConfig.ToString(), sw);
+                            ClientCacheEx.Instance.Remove(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
+                            ClientCacheEx.Instance.Add(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString(), sw);
                             var collection = new List<IIPlatformEntity>();
                             if (netTran.UserAccountInfo != null)
                             {
@@ -584,7 +584,7 @@ popupNotifier1.Popup();
                 // The new policy options are also written into the cached client config. That
                 // config is then replayed as an Update, which re-caches it and refreshes the
                 // account display.
-                IList<IPlatformBase> tbUserClientConfigList = ClientCacheEx.Instance.Get(TsNetDataTablesType.TbUserClientConfig.ToString());
+                IList<IPlatformBase> tbUserClientConfigList = ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
                 if (tbUserClientConfigList != null && tbUserClientConfigList.Count > 0)
                 {
                     var netClientConfig = tbUserClientConfigList[0] as ClientUtilityEntityNetTran;
@@ -592,7 +592,7 @@ popupNotifier1.Popup();
                     {
                         netClientConfig.PolicyOptions = available;
                         IIPlatformEntity[] platformEntities = new IIPlatformEntity[] { netClientConfig };
-                        ClientUtilityEntityNetTranNotify(platformEntities, DataAction.Update);
+                        ClientUtilityEntityNetTranNotify(platformEntities, DataAction.UpDate);
                     }
                 }
             }
@@ -641,7 +641,7 @@ popupNotifier1.Popup();
                     {
                         ps.Add(limitOrder);
                     }
-                    _mCloseOrderGrid.UpdatePlatformData(ps, DataAction.Update);
+                    _mCloseOrderGrid.UpdatePlatformData(ps, DataAction.UpDate);
                 }
                 if (message.LimitOrder != null)
                 {
@@ -650,7 +650,7 @@ popupNotifier1.Popup();
                     {
                         ps.Add(limitOrder);
                     }
-                    _mLimitOrderGrid.UpdatePlatformData(ps, DataAction.Update);
+                    _mLimitOrderGrid.UpdatePlatformData(ps, DataAction.UpDate);
                 }
                 if (message.PositionOrder != null)
                 {
@@ -659,7 +659,7 @@ popupNotifier1.Popup();
                     {
                         ps.Add(positionOrder);
                     }
-                    _mPosOrderGrid.UpdatePlatformData(ps, DataAction.Update);
+                    _mPosOrderGrid.UpdatePlatformData(ps, DataAction.UpDate);
                 }
             }
         }
@@ -680,26 +680,26 @@ popupNotifier1.Popup();
                 {
                     switch (messagePackage.TablesTypes)
                     {
-                        case TsNetDataTablesType.TbAccountInfo:
+                        case TsNetDataTablesType.AccountInfo:
                             AccountInfoNotify(messagePackage.Values);
                             break;
-                        case TsNetDataTablesType.TbCloseOrder:
+                        case TsNetDataTablesType.CloseOrder:
                             CloseOrderNotify(messagePackage.Values, messagePackage.TableAction);
                             break;
-                        case TsNetDataTablesType.TB_LimitOrder:
+                        case TsNetDataTablesType.LimitOrder:
                             LimitOrderNotify(messagePackage.Values, messagePackage.TableAction);
                             break;
-                        case TsNetDataTablesType.TB_PositionOrder:
+                        case TsNetDataTablesType.PositionOrder:
                             PositionOrderNotify(messagePackage.Values, messagePackage.TableAction);
                             break;
-                        case TsNetDataTablesType.TB_ForcedLiquidationOrder:
+                        case TsNetDataTablesType.ForcedLiquidation:
                             ForcedLiquidationOrderNotify(messagePackage.Values);
                             break;
 
-                        case TsNetDataTablesType.TbMessage:
+                        case TsNetDataTablesType.MessageNotify:
                             MessageNotify(messagePackage.Values);
                             break;
-                        case TsNetDataTablesType.TbUserClientConfig:
+                        case TsNetDataTablesType.ClientUtilityEntityNetTran:
                             ClientUtilityEntityNetTranNotify(messagePackage.Values, messagePackage.TableAction);
                             break;
                         case TsNetDataTablesType.TbPolicyOptions:
@@ -708,7 +708,7 @@ popupNotifier1.Popup();
                         case TsNetDataTablesType.TbPolicyOptionsAvailable:
                             // Only the SystemConfig on the cached client config is replaced. No
                             // grid or status bar is refreshed for this table.
-                            IList<IPlatformBase> clientConfigs = ClientCacheEx.Instance.Get(TsNetDataTablesType.TbUserClientConfig.ToString());
+                            IList<IPlatformBase> clientConfigs = ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
                             if (clientConfigs != null && clientConfigs.Count > 0)
                             {
                                 var clientConfig = clientConfigs[0] as ClientUtilityEntityNetTran;
@@ -725,7 +725,7 @@ popupNotifier1.Popup();
                         case TsNetDataTablesType.ForceRefreshData:
                             ForceRefreshDataNotify(messagePackage.Values);
                             break;
-                        case TsNetDataTablesType.TbDeliveryOrder:
+                        case TsNetDataTablesType.DeliveryOrder:
                             DeliveryOrderNotify(messagePackage.Values);
                             break;
                     }

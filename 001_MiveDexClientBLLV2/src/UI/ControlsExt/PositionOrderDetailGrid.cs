@@ -93,7 +93,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             // new reply replaces old rows instead of adding to them. The settlement and
             // stop-profit/stop-loss lists are never cleared by their own segments, so their old
             // rows are dropped only when an overnight-interest first page arrives.
-            if (segment.DataTablesType == TsNetDataTablesType.Odr_PositionOrderOvernightInterest)
+            if (segment.DataTablesType == TsNetDataTablesType.OvernightInterest)
             {
                 if (segment.PageIndex == 0)
                 {
@@ -128,7 +128,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 }
                 
             }
-            else if (segment.DataTablesType == TsNetDataTablesType.Odr_PositionOrderSettlementHistory)
+            else if (segment.DataTablesType == TsNetDataTablesType.SettlementHistory)
             {
                 foreach (var iIPlatformEntity in segment.Items)
                 {
@@ -141,7 +141,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 m_dgv_SettlementHistory.DataSource = null;
                 m_dgv_SettlementHistory.DataSource = m_SettlementHistory;
             }
-            else if (segment.DataTablesType == TsNetDataTablesType.Odr_StopProfitAndLossHistory)
+            else if (segment.DataTablesType == TsNetDataTablesType.StopProfitAndLossHistory)
             {
                 foreach (var iIPlatformEntity in segment.Items)
                 {

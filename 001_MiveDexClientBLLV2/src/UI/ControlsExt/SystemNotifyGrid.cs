@@ -113,10 +113,10 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             if (pDataList != null)
             {
 
-                // Only Insert is handled; other actions leave the rows as they are.
+                // Only AddNew is handled; other actions leave the rows as they are.
                 switch (pActionBase)
                 {
-                    case DataAction.Insert:
+                    case DataAction.AddNew:
                         foreach (var item in pDataList)
                         {
 
