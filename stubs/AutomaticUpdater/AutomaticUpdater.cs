@@ -1,11 +1,9 @@
 // Stand-in for the third-party wyDay AutomaticUpdater control (not served by any registry): a
-// status line that runs the update check. No update service is installed beside the program here
-// (the check looks for its client, wyUpdate.exe, next to the program), so a check reports
-// CheckingFailed on the UI thread and the caller carries on.
+// status line that runs the update check. There is no update server for this program, so a check
+// reports CheckingFailed (later, on the UI thread) and the caller carries on.
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 namespace wyDay.Controls
@@ -42,8 +40,6 @@ namespace wyDay.Controls
 
     public class AutomaticUpdater : Control, ISupportInitialize
     {
-        private const string UpdateClient = "wyUpdate.exe";
-
         public AutomaticUpdater()
         {
             SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
@@ -81,12 +77,8 @@ namespace wyDay.Controls
             Control target = ContainerForm ?? (Control)this;
             target.BeginInvoke((MethodInvoker)(() =>
             {
-                string client = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, UpdateClient);
-                string message = File.Exists(client)
-                    ? "No update server is configured for " + UpdateClient
-                    : UpdateClient + " was not found beside the program";
                 Text = Translation.FailedToCheck;
-                CheckingFailed?.Invoke(this, new FailArgs(message));
+                CheckingFailed?.Invoke(this, new FailArgs("No update server is configured"));
             }));
             return true;
         }

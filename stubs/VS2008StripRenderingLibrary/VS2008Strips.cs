@@ -20,6 +20,8 @@ namespace VS2008StripRenderingLibrary
         public VS2008BlackToolStrip()
         {
             Renderer = new BackColorRenderer();
+            // Items without a colour of their own stay readable on the dark strip.
+            ForeColor = System.Drawing.Color.White;
         }
 
         private class BackColorRenderer : ToolStripProfessionalRenderer

@@ -1,0 +1,81 @@
+// Stand-in for the third-party CCWin skin library (not served by any registry): a button that,
+// with DrawType Img, draws the image of its mouse state (NormlBack, MouseBack, DownBack) over the
+// ordinary button, and its text on top.
+using System.Drawing;
+using System.Windows.Forms;
+using CCWin.SkinClass;
+
+namespace CCWin.SkinControl
+{
+    public class SkinButton : Button
+    {
+        private ControlState _controlState;
+        private Image _normlBack;
+        private Image _mouseBack;
+        private Image _downBack;
+
+        public Color BaseColor { get; set; }
+        public bool Create { get; set; }
+        public DrawStyle DrawType { get; set; }
+        public Rectangle BackRectangle { get; set; }
+        public bool Palace { get; set; }
+
+        public ControlState ControlState
+        {
+            get { return _controlState; }
+            set { _controlState = value; Invalidate(); }
+        }
+
+        public Image NormlBack
+        {
+            get { return _normlBack; }
+            set { _normlBack = value; Invalidate(); }
+        }
+
+        public Image MouseBack
+        {
+            get { return _mouseBack; }
+            set { _mouseBack = value; Invalidate(); }
+        }
+
+        public Image DownBack
+        {
+            get { return _downBack; }
+            set { _downBack = value; Invalidate(); }
+        }
+
+        protected override void OnMouseEnter(System.EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            ControlState = ControlState.Hover;
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            ControlState = ControlState.Normal;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Left) ControlState = ControlState.Pressed;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            ControlState = ClientRectangle.Contains(e.Location) ? ControlState.Hover : ControlState.Normal;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Image image = SkinImages.Pick(false, _controlState, _normlBack, _mouseBack, _downBack, null, null, null);
+            if (DrawType != DrawStyle.Img || image == null) return;
+            e.Graphics.DrawImage(image, ClientRectangle);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+    }
+}

@@ -1,0 +1,61 @@
+// Stand-in for the third-party CCWin skin library (not served by any registry): a check box that
+// draws the image of its state (Selected* when checked) over the check glyph.
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using CCWin.SkinClass;
+
+namespace CCWin.SkinControl
+{
+    public class SkinCheckBox : CheckBox
+    {
+        private ControlState _controlState;
+
+        public int DefaultCheckButtonWidth { get; set; } = 15;
+        public bool LightEffect { get; set; }
+        public Image NormlBack { get; set; }
+        public Image MouseBack { get; set; }
+        public Image DownBack { get; set; }
+        public Image SelectedNormlBack { get; set; }
+        public Image SelectedMouseBack { get; set; }
+        public Image SelectedDownBack { get; set; }
+
+        public ControlState ControlState
+        {
+            get { return _controlState; }
+            set { _controlState = value; Invalidate(); }
+        }
+
+        protected override void OnMouseEnter(EventArgs e)
+        {
+            base.OnMouseEnter(e);
+            ControlState = ControlState.Hover;
+        }
+
+        protected override void OnMouseLeave(EventArgs e)
+        {
+            base.OnMouseLeave(e);
+            ControlState = ControlState.Normal;
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button == MouseButtons.Left) ControlState = ControlState.Pressed;
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            ControlState = ClientRectangle.Contains(e.Location) ? ControlState.Hover : ControlState.Normal;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            Image image = SkinImages.Pick(Checked, _controlState, NormlBack, MouseBack, DownBack, SelectedNormlBack, SelectedMouseBack, SelectedDownBack);
+            int w = DefaultCheckButtonWidth;
+            if (image != null) e.Graphics.DrawImage(image, new Rectangle(0, (Height - w) / 2, w, w));
+        }
+    }
+}
