@@ -106,7 +106,7 @@ namespace MiveDex.ClientGraphicsView
                 }
                 if (isUpdate)
                 {
-                    this.Delete(lastIndex);
+                    this.Delete(this.Count - 1);
                 }
                 this.Add((double)(lastIndex), value);
             }

@@ -178,7 +178,7 @@ namespace MiveDex.ClientGraphicsView
                 //添加数据
                 //绘制线条
                 if (isUpdate)
-                    Delete(i);
+                    Delete(Count - 1);
 
                 Add(i, sum);
             }

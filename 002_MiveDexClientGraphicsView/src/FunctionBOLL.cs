@@ -120,13 +120,13 @@ namespace MiveDex.ClientGraphicsView
                 double dblMD = Math.Sqrt(dblSum2 / intPeriod);
                 double dblUP = dblMA + intWidth * dblMD;
                 double dblDN = dblMA - intWidth * dblMD;
-                // All three lines are deleted and re-added together so their point counts stay
-                // aligned by candle index.
+                // All three lines drop their last point (the lines start at candle period-1, so
+                // it is not at index i) and re-add it together, so their point counts stay aligned.
                 if (isUpdate)
                 {
-                    this.Delete(i);
-                    this.LineDN.Delete(i);
-                    this.LineUP.Delete(i);
+                    this.Delete(this.Count - 1);
+                    this.LineDN.Delete(this.LineDN.Count - 1);
+                    this.LineUP.Delete(this.LineUP.Count - 1);
                 }
                 this.Add(i, dblMA);
                 this.LineDN.Add(i, dblDN);

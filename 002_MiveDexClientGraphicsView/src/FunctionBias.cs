@@ -92,7 +92,7 @@ namespace MiveDex.ClientGraphicsView
                 // keeps one point per candle.
                 if (isUpdate)
                 {
-                    this.Delete(i);
+                    this.Delete(this.Count - 1);
                 }
                 this.Add(i, dblBiasValue);
             }

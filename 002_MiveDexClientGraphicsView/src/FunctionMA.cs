@@ -155,7 +155,7 @@ namespace MiveDex.ClientGraphicsView
                     // exceeds the candle count is left untouched.
                     if (isUpdate)
                     {
-                        this.Delete(i);
+                        this.Delete(this.Count - 1);
                     }
                     this.Add(i, dblSum);
                 }
@@ -170,7 +170,7 @@ namespace MiveDex.ClientGraphicsView
                     dblSum = dblSum / intPeriodMid;
                     if (isUpdate)
                     {
-                        LineMAMid.Delete(i);
+                        LineMAMid.Delete(LineMAMid.Count - 1);
                     }
                     LineMAMid.Add(i, dblSum);
                 }
@@ -186,7 +186,7 @@ namespace MiveDex.ClientGraphicsView
                     dblSum = dblSum / intPeriodMax;
                     if (isUpdate)
                     {
-                        LineMAMax.Delete(i);
+                        LineMAMax.Delete(LineMAMax.Count - 1);
                     }
                     LineMAMax.Add(i, dblSum);
                 }

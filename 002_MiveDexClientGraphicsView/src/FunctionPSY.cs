@@ -95,9 +95,9 @@ namespace MiveDex.ClientGraphicsView
                         riseDay++;
                     }
                 }
-                // When isUpdate is true, the last bar changed in place, so its old point at that X
-                // is removed before the replacement is added.
-                if (isUpdate) this.Delete(count);
+                // When isUpdate is true, the last bar changed in place, so its old point, the last
+                // of the series, is removed before the replacement is added.
+                if (isUpdate) this.Delete(this.Count - 1);
                 this.Add(count, (riseDay / period) * 100);
             }
             base.Build();

@@ -96,7 +96,7 @@ namespace MiveDex.ClientGraphicsView
                 }
                 // When isUpdate is true, the point for the last candle is replaced rather than a
                 // new one being added.
-                if (isUpdate) this.Delete(date);
+                if (isUpdate) this.Delete(this.Count - 1);
                 this.Add(date, roc);
                 base.Build();
             }
@@ -113,10 +113,10 @@ namespace MiveDex.ClientGraphicsView
 
                 int period = int.Parse(this.Settings["Period"].ToString());
                 // The series starts at candle index period, so the visible range is shifted by
-                // period to map onto series indices.
+                // period to map onto series indices; indices past the last point are skipped.
                 for (int i = (int)this.GetHorizAxis.Minimum - period; i <= (int)this.GetHorizAxis.Maximum - period; i++)
                 {
-                    if ((i >= 0) && (i <= this.Count))
+                    if ((i >= 0) && (i < this.Count))
                     {
                         SeriesXYPoint p = this[i];
                         if (min > p.Y)

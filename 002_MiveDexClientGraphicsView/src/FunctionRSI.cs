@@ -108,11 +108,12 @@ namespace MiveDex.ClientGraphicsView
                         downSum += Math.Abs(this.SourceCandle[k].Close - this.SourceCandle[k - 1].Close);
                     }
                 }
-                // The old point is deleted only when a value is actually computed. A flat window
+                // The old point is deleted only when a value is actually computed and the last
+                // point is this candle's (a flat window earlier added none). A flat window
                 // leaves the previous point where it is.
                 if (upSum + downSum != 0)
                 {
-                    if (isUpdate) this.Delete(count);
+                    if (isUpdate && this.Count > 0 && this.XValues[this.Count - 1] == count) this.Delete(this.Count - 1);
                     double rsi = 100 * (upSum / (upSum + downSum));
                     this.Add(count, rsi);
                 }
@@ -139,10 +140,10 @@ namespace MiveDex.ClientGraphicsView
                 int period = int.Parse(this.Settings["Period"].ToString());
 
                 // Points start at candle index period-1, and the visible candle range is shifted
-                // back by period to get series indices.
+                // back by period to get series indices; indices past the last point are skipped.
                 for (int i = (int)this.GetHorizAxis.Minimum - period; i <= (int)this.GetHorizAxis.Maximum - period; i++)
                 {
-                    if ((i >= 0) && (i <= this.Count))
+                    if ((i >= 0) && (i < this.Count))
                     {
                         if (this[i].Y < min)
                         {

@@ -119,7 +119,7 @@ namespace MiveDex.ClientGraphicsView
                 }
                 // When isUpdate is true, the point for the changing last candle is replaced
                 // instead of being duplicated.
-                if (isUpdate) this.Delete(count);
+                if (isUpdate) this.Delete(this.Count - 1);
                 this.Add(count, wrValue);
             }
             base.Build();

@@ -22,8 +22,6 @@ using MiveDex.ClientBLLV2.UI.ControlsExt;
 using System.Diagnostics;
 using MiveDex.ClientBLLV2.USPClientDataController;
 using MiveDex.PermissionsV2;
-using MiveDex.ClientBLLV2.DataController;
-using MiveDex.ClientGraphicsView.Chart;
 using MiveDex.UI;
 using System.Collections.Concurrent;
 using System.Globalization;
@@ -494,8 +492,8 @@ namespace WinStockAppV2
             
             //登录成功没有显示
             txtStatus.Text = @"登录成功,正在转向主面板......";
-            loginForm.DialogResult = DialogResult.OK;
             loginForm._mIsLoginExit = true;
+            loginForm.DialogResult = DialogResult.OK;
             loginForm.Close();
         }
 

@@ -43,6 +43,7 @@ namespace WinStockAppV2
                 // Win32NT covers the NT family; every other platform only shows a message and
                 // exits.
                 case PlatformID.Win32NT:
+                case PlatformID.Unix:
                     {
                         bool isLoad = true;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using NLog;
 using NBear.Mapping;
-using Smark.Core;
 using MiveDex.ClientBLLV2.USPClientDataController;
 using MiveDex.ClientBLLV2.UI.ControlsExt;
 using MiveDex.PermissionsV2;

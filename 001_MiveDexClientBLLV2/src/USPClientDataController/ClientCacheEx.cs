@@ -52,7 +52,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
             Collection<CandleEntityNet> vResult = new Collection<CandleEntityNet>();
             // Returns an empty collection when nothing is stored for the kind; only entries that
             // are CandleEntityNet are copied out.
-            IList<IIPlatformEntity> vList = (IList<IIPlatformEntity>)(object)Get(e.ToString());
+            IList<IPlatformBase> vList = Get(e.ToString());
             if (vList != null && vList.Count > 0)
             {
                 CandleEntityNet vType;

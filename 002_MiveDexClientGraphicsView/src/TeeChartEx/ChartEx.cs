@@ -290,27 +290,21 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
 
                 switch (Kind)
                 {
-                    case CandleKind.Min1:
-                    case CandleKind.Min5:
-                    case CandleKind.Min15:
-                    case CandleKind.Min30:
+                    case CandleKind.M1:
+                    case CandleKind.M5:
+                    case CandleKind.M15:
+                    case CandleKind.M30:
                         label = pDateTime.ToString("HH:mm");
                         break;
-                    case CandleKind.Day:
-                    case CandleKind.Week:
-                    case CandleKind.Hour1:
+                    case CandleKind.D1:
+                    case CandleKind.W:
+                    case CandleKind.H1:
                         label = pDateTime.ToString("dd/MM");
                         break;
-                    case CandleKind.Month1:
+                    case CandleKind.Mn:
                         // The month number plus the literal is used as the format string, so the
                         // label shows the month number followed by that character.
                         label = pDateTime.ToString(pDateTime.Month + "月");
-                        break;
-                    case CandleKind.Month3:
-                        label = pDateTime.ToString(pDateTime.Month + "月");
-                        break;
-                    case CandleKind.Year1:
-                        label = pDateTime.ToString("yyyy");
                         break;
                 }
                 _mCandleDateTime.Add(pDateTime);

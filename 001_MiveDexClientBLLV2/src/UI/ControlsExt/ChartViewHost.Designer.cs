@@ -599,7 +599,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         dic.Add("Period", 12);
                         dic.Add("PeriodMid", 36);
                         dic.Add("PeriodMax", 72);
-                        teeChartHost.GetNewLineProperty(FunctionStyle.Maline, dic);
+                        teeChartHost.GetNewLineProperty(FunctionStyle.MA, dic);
                     }
                 };
                 methodInvoker.BeginInvoke(null, null);

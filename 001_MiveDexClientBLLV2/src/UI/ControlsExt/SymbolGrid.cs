@@ -9,7 +9,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using NBear.Mapping;
 using MiveDex;
-using MiveDex.ClientBLLV2.UI.Forms;
 using MiveDex.PermissionsV2;
 using MiveDex.UI;
 using MiveDex.UPracticalClientV2;
@@ -538,7 +537,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         // New rows start with the "no change" mark and status until the first tick
                         // arrives.
                         p.ChangeDirectionTextSymbol = "-";
-                        p.Status = ColorStatus.警示;
+                        p.Status = ColorStatus.Orange;
                         p.CommodityInfo = item;
                         foreach (var subItem in _mCurrentImPriceItemList)
                         {
@@ -665,15 +664,15 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             // so this must happen before the ask is overwritten below.
                             if (tmpViewStockItem.ProductPriceAsk == pStockItem.Ask)
                             {
-                                tmpViewStockItem.Status = ColorStatus.警示;
+                                tmpViewStockItem.Status = ColorStatus.Orange;
                             }
                             else if (tmpViewStockItem.ProductPriceAsk < pStockItem.Ask)
                             {
-                                tmpViewStockItem.Status = ColorStatus.成功;
+                                tmpViewStockItem.Status = ColorStatus.Green;
                             }
                             else
                             {
-                                tmpViewStockItem.Status = ColorStatus.失败;
+                                tmpViewStockItem.Status = ColorStatus.Red;
                             }
                             tmpViewStockItem.ProductPriceAsk = pStockItem.Ask;
                             // The buy price comes from the symbol container's entry for this
@@ -684,14 +683,14 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             tmpViewStockItem.Times = pStockItem.AskTime;
                             // Unchanged shows "-", a rise "↑" and a fall "↓". The same status also
                             // picks the colour in OnCellFormatting.
-                            if (tmpViewStockItem.Status == ColorStatus.警示)
+                            if (tmpViewStockItem.Status == ColorStatus.Orange)
                             {
                                 tmpViewStockItem.ChangeDirectionTextSymbol = "-";
                             }
                             else
                             {
                                 tmpViewStockItem.ChangeDirectionTextSymbol = tmpViewStockItem.Status ==
-                                                                             ColorStatus.成功
+                                                                             ColorStatus.Green
                                                                                  ? @"↑"
                                                                                  : @"↓";
                             }
@@ -884,14 +883,14 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         {
                             continue;
                         }
-                        if (ColorStatus.警示 == viewStockItem.Status)
+                        if (ColorStatus.Orange == viewStockItem.Status)
                         {
                             e.CellStyle.ForeColor = Color.Orange;
                         }
                         else
                         {
                             // Unchanged is orange, a fall is green and a rise is red.
-                            e.CellStyle.ForeColor = ColorStatus.失败 == viewStockItem.Status ? Color.Green : Color.Red;
+                            e.CellStyle.ForeColor = ColorStatus.Red == viewStockItem.Status ? Color.Green : Color.Red;
                         }
                     }
                 }

@@ -142,6 +142,23 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 }
             }
         }
+
+        /// <summary>
+        /// 添加单个提货单
+        /// </summary>
+        public void UpdatePlatformData(IPlatformBase pSingleData, DataAction pActionBase)
+        {
+            AddNewData(pSingleData as Odr_DeliveryOrder);
+        }
+
+        /// <summary>
+        /// 载入缓存中的提货单
+        /// </summary>
+        public void CompleteAndInitializeData()
+        {
+            var cached = USPClientDataController.ClientCacheEx.Instance.Get("_DeliveryOrder");
+            if (cached != null) UpdatePlatformData(cached, DataAction.Notify);
+        }
         #endregion
 
         #region INotifyPlatformData的方法实现
