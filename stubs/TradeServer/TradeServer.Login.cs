@@ -19,7 +19,7 @@ namespace TradeServer
         public const int StatusWrongPassword = 1002;
 
         /// <summary>Hook: adds the account's tables (orders, deliveries, ...) sent at login before the login record.</summary>
-        partial void AddLoginTables(Session session, List<KeyValuePair<TsNetDataTablesType, IList<IIPlatformEntity>>> tables);
+        partial void AddLoginTables(Session session, Account account, List<KeyValuePair<TsNetDataTablesType, IList<IIPlatformEntity>>> tables);
 
         private void On(Session session, UserEntitySegment login)
         {
@@ -36,7 +36,7 @@ namespace TradeServer
             session.ClientGuid = login.ClientGuid;
             AddHistory(session, account, 1);
             var tables = new List<KeyValuePair<TsNetDataTablesType, IList<IIPlatformEntity>>>();
-            AddLoginTables(session, tables);
+            AddLoginTables(session, account, tables);
             lock (account.LoginHistory)
             {
                 tables.Add(Table(TsNetDataTablesType.UserLoginAndExitHistory, account.LoginHistory.ToArray()));

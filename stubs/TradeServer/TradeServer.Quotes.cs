@@ -29,10 +29,7 @@ namespace TradeServer
                 {
                     try
                     {
-                        TimeTrendQuantity trade = goods.Tick(now, (now - last).TotalSeconds);
-                        Broadcast(goods.Last);
-                        Broadcast(trade);
-                        OnQuote(goods, goods.Last);
+                        Publish(goods, goods.Tick(now, (now - last).TotalSeconds));
                     }
                     catch (Exception e)
                     {
