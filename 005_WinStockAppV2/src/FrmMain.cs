@@ -60,10 +60,7 @@ namespace WinStockAppV2
 
             //报价表、K线图、订单区
             _symbolGrid = new SymbolGrid(config.ImmediatelyExpand[0]) { Dock = DockStyle.Fill };
-            _symbolGrid.CompleteAndInitializeData();
             _chartViewHost = new ChartViewHost(_symbolGrid.StockItems) { Dock = DockStyle.Fill };
-            _chartViewHost.Init();
-            _chartViewHost.CompleteAndInitializeData();
             _symbolGrid.SelectSymbole += _chartViewHost.ShowTabText;
             _ordersViewHost = new OrdersViewHost { Dock = DockStyle.Fill };
             _ordersViewHost.UiCompleteNotify += o => BeginInvoke((MethodInvoker)_ordersViewHost.CompleteAndInitializeData);
@@ -78,6 +75,11 @@ namespace WinStockAppV2
             MainMenuStrip = _menuStrip;
             _splitMain.SplitterDistance = ClientSize.Height * 3 / 5;
             _splitTop.SplitterDistance = 420;
+
+            //控件放入窗口之后再初始化数据(分时图初始化要用到窗口句柄)
+            _symbolGrid.CompleteAndInitializeData();
+            _chartViewHost.Init();
+            _chartViewHost.CompleteAndInitializeData();
 
             //状态栏
             _statusShowSymbol = new MainfrmStatusShowSymbol(_statusStrip);
