@@ -733,7 +733,7 @@ namespace MiveDex.ClientGraphicsView
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(23, 12);
             this.label4.TabIndex = 21;
-            this.label4.Text = "MID";
+            this.label4.Text = "DOWN";
             // 
             // MBColor
             // 
@@ -768,7 +768,7 @@ namespace MiveDex.ClientGraphicsView
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(29, 12);
             this.label5.TabIndex = 23;
-            this.label5.Text = "DOWN";
+            this.label5.Text = "MID";
             // 
             // BOLLPropertyUserControl
             // 

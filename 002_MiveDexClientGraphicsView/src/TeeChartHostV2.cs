@@ -191,6 +191,8 @@ namespace MiveDex.ClientGraphicsView
         /// </summary>
         public void SwitchCandleHandler(CandleKind kind)
         {
+            // the chart labels the incoming candles by Kind, so it is set before they arrive
+            Kind = kind;
             if (ShowCandle != null)
             {
                 ShowCandle(kind);

@@ -205,6 +205,8 @@ namespace Steema.TeeChart.Tools
 
         public CursorTool()
         {
+            // off until the program turns it on (the chart's crosshair is shown on demand)
+            Active = false;
         }
 
         public event CursorChangeEventHandler Change;

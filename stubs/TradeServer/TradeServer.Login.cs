@@ -37,6 +37,8 @@ namespace TradeServer
             AddHistory(session, account, 1);
             var tables = new List<KeyValuePair<TsNetDataTablesType, IList<IIPlatformEntity>>>();
             AddLoginTables(session, account, tables);
+            // the default goods' candles for the chart's first tab (Mn), which the client takes from its cache
+            tables.Add(Table(TsNetDataTablesType.ExchngCandle_MultipleHistory, Settings.Goods[0].Candles(CandleKind.Mn, MaxCandles).ToArray()));
             lock (account.LoginHistory)
             {
                 tables.Add(Table(TsNetDataTablesType.UserLoginAndExitHistory, account.LoginHistory.ToArray()));

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
+using MiveDex.ClientBLLV2.UI.ControlsExt;
 using MiveDex.ClientGraphicsView;
 using MiveDex.ClientGraphicsView.TeeChartEx;
 using MiveDex.UniversalEntityV2;
@@ -71,6 +73,31 @@ namespace MiveDex.Tests
             Assert.Equal(4, candle.Count);
             Assert.Equal(Start.AddMinutes(25), dates[3]);
             Assert.Equal(new double[] { 98, 98, 98, 98 }, new[] { candle[3].Open, candle[3].High, candle[3].Low, candle[3].Close });
+        }
+
+        [Fact]
+        public void SwitchedPeriodLabelsTheHistoryThatFollows()
+        {
+            var host = new TeeChartHostV2 { Kind = CandleKind.Mn };
+            host.SwitchCandleHandler(CandleKind.M15);
+            host.AddHistory(new List<CandleEntityNet> { new CandleEntityNet { O = 1, H = 1, L = 1, C = 1, T = Start, S = 7 } });
+            Assert.Equal("09:00", host.Controls.OfType<ChartEx>().Single().MCandle.Labels.Single());
+        }
+
+        [Fact]
+        public void TimeTrendPanelShowsPricesAfterGoodsChange()
+        {
+            var panel = new TimeTrendControl();
+            Assert.NotEqual(IntPtr.Zero, panel.Handle);
+            panel.Reset(new TimeTrendEntity { GoodsId = 7, DetailInfo = new DetailInfo { LatestPrice = 12.5m, OpenPrice = 12m } });
+            Label latest = panel.Controls.OfType<FourLabelControl>().Single(f => f.Item1.Text == "最新").Item2;
+            Assert.Equal("12.5", latest.Text);
+
+            // Another goods picked: the labels are cleared, then its quotes fill them again.
+            panel.Change();
+            Assert.Equal("", latest.Text);
+            panel.UpdatePrice(Quote(1, 13.25m));
+            Assert.Equal("13.25", latest.Text);
         }
     }
 }

@@ -81,6 +81,10 @@ namespace MiveDex.Tests
                 var record = Assert.IsType<ClientUtilityEntityNetTran>(Assert.Single(ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString())));
                 Assert.Equal(demo.Id, record.UserInfo.Col_Nva_UserID);
                 Assert.NotEmpty(ClientCacheEx.Instance.Get("_UserLoginAndExitHistory"));
+                // the default goods' candles for the first chart tab come with the login
+                var candles = ClientCacheEx.Instance.Get("_CandleEntityNet").Cast<CandleEntityNet>().ToList();
+                Assert.NotEmpty(candles);
+                Assert.All(candles, c => Assert.Equal(record.SystemConfig.ColIntDefaultGoodsId.Value, c.S));
                 Assert.True(ULogin.Instance.UserLogin(record, new List<string>()));
                 Assert.Same(record, ULogin.Instance.CurrentLoginUserClientConfig());
             }

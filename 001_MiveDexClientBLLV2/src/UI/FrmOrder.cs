@@ -138,6 +138,7 @@ namespace MiveDex.ClientBLLV2.UI
             _mPnlNormalOrder = new ControlsExt.PnlNormalOrder(_mItem, _selectDirection, new NetPositionOrder());
             _mPnlLimitOrder.Dock = _mPnlNormalOrder.Dock = DockStyle.Fill;
             _mPnlLimitOrder.SelectOrderChangeHandle += SelectOrderChangeHandle;
+            SelectedCommodityChanged += _mPnlLimitOrder.SelectCommodityChange;
             _mPnlNormalOrder.SelectPosOrderChangeHandle += _mPnlNormalOrder_SelectPosOrderChangeHandle;
             _mPnlNormAct = _mPnlNormalOrder.UpdateStopLossOrProfitImmPrice;
             _mPnlLimitAct = _mPnlLimitOrder.UpdateImmPrice;

@@ -74,6 +74,9 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
         public void Clear()
         {
+            // 标签只显示绑定值: 空文本不回写数据源 (Mono 下 "" 转 decimal 抛异常)
+            foreach (Binding binding in lbl_item2.DataBindings) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
+            foreach (Binding binding in lbl_item4.DataBindings) binding.DataSourceUpdateMode = DataSourceUpdateMode.Never;
             lbl_item2.Text = string.Empty;
             lbl_item4.Text = string.Empty;
         }

@@ -377,6 +377,15 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             fourLabelControl6.Item2.DataBindings.Add("Text", m_detailInfo, "BidQuantity", false, DataSourceUpdateMode.OnPropertyChanged);
             fourLabelControl6.Item3.Text = "卖盘";
             fourLabelControl6.Item4.DataBindings.Add("Text", m_detailInfo, "AskQuantity", false, DataSourceUpdateMode.OnPropertyChanged);
+            // Mono 的绑定不随 INotifyPropertyChanged 刷新: 值变化时重新读取各标签的绑定
+            m_detailInfo.PropertyChanged += (s, e) =>
+            {
+                foreach (FourLabelControl f in new[] { fourLabelControl1, fourLabelControl2, fourLabelControl3, fourLabelControl4, fourLabelControl5, fourLabelControl6 })
+                {
+                    foreach (Binding b in f.Item2.DataBindings) b.ReadValue();
+                    foreach (Binding b in f.Item4.DataBindings) b.ReadValue();
+                }
+            };
 
             dgv_volumes.DataSource = m_volumeList;
         }
