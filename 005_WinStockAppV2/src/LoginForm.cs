@@ -351,6 +351,7 @@ namespace WinStockAppV2
                         {
                             BeginInvoke((MethodInvoker)(() =>
                             {
+                                timer.Enabled = false;
                                 buttonLogin.Enabled = true;
                                 MessageBoxEx.Show(
                                     string.Format("错误：{0}\r\n提示信息：{1}",

@@ -305,7 +305,7 @@ popupNotifier1.Popup();
         private void neoTabWindow1_SelectedIndexChanged(object sender, NeoTabControlLibrary.SelectedIndexChangedEventArgs e)
         {
             //0持仓单 3登录历史 4系统消息 5新闻
-            int index = e.TabPageIndex;
+            int index = Array.IndexOf(new[] { neoTabPage1, neoTabPage2, neoTabPage3, neoTabPage4, neoTabPage5, neoTabPage6 }, e.TabPage);
             switch (index)
             {
                 case 0:

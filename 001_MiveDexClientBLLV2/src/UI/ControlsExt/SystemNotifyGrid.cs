@@ -23,7 +23,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         {
             InitializeComponent();
             InitBindColumnPropertyName();
-            this.CellContentDoubleClick += new DataGridViewCellEventHandler(SystemNotifyGrid_CellContentDoubleClick);
+            this.CellDoubleClick += new DataGridViewCellEventHandler(SystemNotifyGrid_CellContentDoubleClick);
         }
 
         void SystemNotifyGrid_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
