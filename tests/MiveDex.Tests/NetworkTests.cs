@@ -1,35 +1,18 @@
 using System;
-using System.Collections.Concurrent;
 using System.Linq;
 using MiveDex.UniversalEntityV2;
 using MiveDex.UniversalEntityV2.Net;
 using MiveDex.UniversalEntityV2.NModel;
-using MiveDex.UPracticalClientV2.beetlenp;
 using Xunit;
 
 namespace MiveDex.Tests
 {
     /// <summary>A NetClient talking to the stand-in TradeServer started in-process on a free loopback port.</summary>
-    public sealed class NetworkTests : IDisposable, INetClientHandler
+    public sealed class NetworkTests : ServerConnection
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
-        private readonly BlockingCollection<object> _received = new BlockingCollection<object>();
-        private readonly TradeServer.TradeServer _server;
-        private readonly NetClient _client;
-
-        public NetworkTests()
+        public NetworkTests() : base(TradeServer.TradeServer.Run("0"))
         {
-            TypesRegisterList.Instance.Register(typeof(DataSegment).Assembly);
-            _server = TradeServer.TradeServer.Run("0");
-            _client = new NetClient(new ProtoPackage(), this) { LittleEndian = false };
-            Assert.True(_client.Connect("127.0.0.1", _server.Port, "key", "pub"));
             Assert.True(_client.Connected);
-        }
-
-        public void Dispose()
-        {
-            _client.Dispose();
-            _server.Dispose();
         }
 
         [Fact]
@@ -83,32 +66,5 @@ namespace MiveDex.Tests
             });
             Assert.True(candles.Zip(candles.Skip(1), (a, b) => b.T - a.T).All(d => d == TimeSpan.FromMinutes(15)));
         }
-
-        /// <summary>The next received message of type T matching the condition, within the wait.</summary>
-        private T Next<T>(Func<T, bool> match) where T : class
-        {
-            DateTime end = DateTime.Now + Wait;
-            object message;
-            while (_received.TryTake(out message, end - DateTime.Now > TimeSpan.Zero ? end - DateTime.Now : TimeSpan.Zero))
-            {
-                var typed = message as T;
-                if (typed != null && match(typed))
-                {
-                    return typed;
-                }
-            }
-            throw new TimeoutException("no " + typeof(T).Name + " within " + Wait);
-        }
-
-        void INetClientHandler.ClientReceive(NetClient client, object message) { Controller.Invoke(this, client, message); }
-        void INetClientHandler.ClientError(NetClient client, Exception e) { }
-        void INetClientHandler.ClientDisposed(NetClient client) { }
-        void INetClientHandler.Connected(NetClient client) { }
-        void INetClientHandler.MessageSegment(NetClient client, DataSegment e) { _received.Add(e); }
-        void INetClientHandler.MessageError(NetClient client, MessageErrorExpand e) { _received.Add(e); }
-        void INetClientHandler.MessageImmPrice(NetClient client, ImmediatelyPriceExpand e) { _received.Add(e); }
-        void INetClientHandler.MessageImmTimeTrend(NetClient client, TimeTrendQuantity e) { _received.Add(e); }
-        void INetClientHandler.MessageMessageNotify(NetClient client, MessageNotifyExpand e) { _received.Add(e); }
-        void INetClientHandler.MessageDataExpandNotify(NetClient client, MessageDataExpand e) { _received.Add(e); }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
@@ -8,39 +7,31 @@ using System.Threading;
 using MiveDex.UniversalEntityV2;
 using MiveDex.UniversalEntityV2.Net;
 using MiveDex.UniversalEntityV2.NModel;
-using MiveDex.UPracticalClientV2.beetlenp;
 using Xunit;
 
 namespace MiveDex.Tests
 {
     /// <summary>Orders, reports and accounts on the stand-in TradeServer, through a NetClient and the client's
     /// request messages. The quote timer is off: prices move only by TradeServer.PushQuote.</summary>
-    public sealed class ServerOrderTests : IDisposable, INetClientHandler
+    public sealed class ServerOrderTests : ServerConnection
     {
-        private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);
-        private readonly BlockingCollection<object> _received = new BlockingCollection<object>();
-        private readonly TradeServer.TradeServer _server;
-        private readonly NetClient _client;
         private readonly TradeServer.Goods _gold;
 
-        public ServerOrderTests()
+        public ServerOrderTests() : base(QuietServer())
         {
-            TypesRegisterList.Instance.Register(typeof(DataSegment).Assembly);
+            _gold = _server.FindGoods(100);
+        }
+
+        /// <summary>A started server with one day of history whose quote timer is off.</summary>
+        private static TradeServer.TradeServer QuietServer()
+        {
             var settings = TradeServer.ServerSettings.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tradeserver.xml"));
             settings.Port = 0;
             settings.HistoryDays = 1;
             settings.QuoteIntervalMs = Timeout.Infinite;
-            _server = new TradeServer.TradeServer(settings);
-            _server.Start();
-            _gold = _server.FindGoods(100);
-            _client = new NetClient(new ProtoPackage(), this) { LittleEndian = false };
-            Assert.True(_client.Connect("127.0.0.1", _server.Port, "key", "pub"));
-        }
-
-        public void Dispose()
-        {
-            _client.Dispose();
-            _server.Dispose();
+            var server = new TradeServer.TradeServer(settings);
+            server.Start();
+            return server;
         }
 
         [Fact]
@@ -198,32 +189,5 @@ namespace MiveDex.Tests
             Assert.Equal(action, package.TableAction);
             return Assert.Single(package.Values);
         }
-
-        /// <summary>The next received message of type T matching the condition, within the wait.</summary>
-        private T Next<T>(Func<T, bool> match) where T : class
-        {
-            DateTime end = DateTime.Now + Wait;
-            object message;
-            while (_received.TryTake(out message, end - DateTime.Now > TimeSpan.Zero ? end - DateTime.Now : TimeSpan.Zero))
-            {
-                var typed = message as T;
-                if (typed != null && match(typed))
-                {
-                    return typed;
-                }
-            }
-            throw new TimeoutException("no " + typeof(T).Name + " within " + Wait);
-        }
-
-        void INetClientHandler.ClientReceive(NetClient client, object message) { Controller.Invoke(this, client, message); }
-        void INetClientHandler.ClientError(NetClient client, Exception e) { }
-        void INetClientHandler.ClientDisposed(NetClient client) { }
-        void INetClientHandler.Connected(NetClient client) { }
-        void INetClientHandler.MessageSegment(NetClient client, DataSegment e) { _received.Add(e); }
-        void INetClientHandler.MessageError(NetClient client, MessageErrorExpand e) { _received.Add(e); }
-        void INetClientHandler.MessageImmPrice(NetClient client, ImmediatelyPriceExpand e) { _received.Add(e); }
-        void INetClientHandler.MessageImmTimeTrend(NetClient client, TimeTrendQuantity e) { _received.Add(e); }
-        void INetClientHandler.MessageMessageNotify(NetClient client, MessageNotifyExpand e) { _received.Add(e); }
-        void INetClientHandler.MessageDataExpandNotify(NetClient client, MessageDataExpand e) { _received.Add(e); }
     }
 }

@@ -153,8 +153,8 @@ popupNotifier1.Popup();
             }
             else
             {
-                // neoTabWindow1_SelectedIndexChanged dispatches on tab index, so removing or
-                // reordering pages can change which case a tab reaches.
+                // neoTabWindow1_SelectedIndexChanged dispatches on the page itself, so removing
+                // this page changes no case.
                 neoTabWindow1.Remove(neoTabPage8);
             }
 
