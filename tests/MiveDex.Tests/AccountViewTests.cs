@@ -23,28 +23,9 @@ namespace MiveDex.Tests
             TypesRegisterList.Instance.Register(typeof(DataSegment).Assembly);
             Assert.True(ClientConfigUnity.Instance.ClientPlatform.IsDeliveryOrder);
             using (var server = TradeServer.TradeServer.Run("0"))
-            using (var done = new ManualResetEventSlim())
             using (var noticeCloser = new System.Windows.Forms.Timer { Interval = 100 })
             {
-                var demo = server.Settings.Accounts.First(a => !a.Real);
-                Action<DataSegment> onSegment = s =>
-                {
-                    ResolveSegment.Instance.ResolveDataSegment(s);
-                    if (s.PackagePage == s.PackagePageIndex + 1 && s.Pages == s.PageIndex + 1) done.Set();
-                };
-                ClientCacheEx.Instance.RemoveAll();
-                SocketManager.Instance.MessageSegmentHandle += onSegment;
-                try
-                {
-                    Assert.True(SocketManager.Instance.Connect("127.0.0.1", server.Port, "key", "pub"));
-                    Assert.True(SocketManager.Instance.SendMessage(new UserEntitySegment { UserId = demo.Id, UserPwd = demo.Password, ConnectionTypes = (sbyte)TsNetConnectionTypes.UserLogin }));
-                    Assert.True(done.Wait(TimeSpan.FromSeconds(15)));
-                }
-                finally
-                {
-                    SocketManager.Instance.MessageSegmentHandle -= onSegment;
-                    SocketManager.Instance.Close();
-                }
+                ClientBllTests.LoginThroughSocketManager(server);
                 var record = (ClientUtilityEntityNetTran)ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString()).Single();
                 Assert.True(ULogin.Instance.UserLogin(record, new List<string>()));
 

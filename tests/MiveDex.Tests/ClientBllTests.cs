@@ -57,27 +57,8 @@ namespace MiveDex.Tests
         {
             TypesRegisterList.Instance.Register(typeof(DataSegment).Assembly);
             using (var server = TradeServer.TradeServer.Run("0"))
-            using (var done = new ManualResetEventSlim())
             {
-                var demo = server.Settings.Accounts.First(a => !a.Real);
-                Action<DataSegment> onSegment = s =>
-                {
-                    ResolveSegment.Instance.ResolveDataSegment(s);
-                    if (s.PackagePage == s.PackagePageIndex + 1 && s.Pages == s.PageIndex + 1) done.Set();
-                };
-                ClientCacheEx.Instance.RemoveAll();
-                SocketManager.Instance.MessageSegmentHandle += onSegment;
-                try
-                {
-                    Assert.True(SocketManager.Instance.Connect("127.0.0.1", server.Port, "key", "pub"));
-                    Assert.True(SocketManager.Instance.SendMessage(new UserEntitySegment { UserId = demo.Id, UserPwd = demo.Password, ConnectionTypes = (sbyte)TsNetConnectionTypes.UserLogin }));
-                    Assert.True(done.Wait(TimeSpan.FromSeconds(15)));
-                }
-                finally
-                {
-                    SocketManager.Instance.MessageSegmentHandle -= onSegment;
-                    SocketManager.Instance.Close();
-                }
+                var demo = LoginThroughSocketManager(server);
                 var record = Assert.IsType<ClientUtilityEntityNetTran>(Assert.Single(ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString())));
                 Assert.Equal(demo.Id, record.UserInfo.Col_Nva_UserID);
                 Assert.NotEmpty(ClientCacheEx.Instance.Get("_UserLoginAndExitHistory"));
@@ -116,6 +97,35 @@ namespace MiveDex.Tests
                 Assert.Equal(101.75m, row.ProductPriceBid);
                 Assert.Equal(ColorStatus.Green, row.Status);
                 Assert.Equal("↑", row.ChangeDirectionTextSymbol);
+            }
+        }
+
+        /// <summary>Logs the demo account in through SocketManager and ResolveSegment, as LoginForm does,
+        /// and returns it once the last login package is resolved into ClientCacheEx.</summary>
+        internal static TradeServer.Account LoginThroughSocketManager(TradeServer.TradeServer server)
+        {
+            using (var done = new ManualResetEventSlim())
+            {
+                var demo = server.Settings.Accounts.First(a => !a.Real);
+                Action<DataSegment> onSegment = s =>
+                {
+                    ResolveSegment.Instance.ResolveDataSegment(s);
+                    if (s.PackagePage == s.PackagePageIndex + 1 && s.Pages == s.PageIndex + 1) done.Set();
+                };
+                ClientCacheEx.Instance.RemoveAll();
+                SocketManager.Instance.MessageSegmentHandle += onSegment;
+                try
+                {
+                    Assert.True(SocketManager.Instance.Connect("127.0.0.1", server.Port, "key", "pub"));
+                    Assert.True(SocketManager.Instance.SendMessage(new UserEntitySegment { UserId = demo.Id, UserPwd = demo.Password, ConnectionTypes = (sbyte)TsNetConnectionTypes.UserLogin }));
+                    Assert.True(done.Wait(TimeSpan.FromSeconds(15)));
+                }
+                finally
+                {
+                    SocketManager.Instance.MessageSegmentHandle -= onSegment;
+                    SocketManager.Instance.Close();
+                }
+                return demo;
             }
         }
     }
