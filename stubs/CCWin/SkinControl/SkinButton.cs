@@ -20,6 +20,11 @@ namespace CCWin.SkinControl
         public Rectangle BackRectangle { get; set; }
         public bool Palace { get; set; }
 
+        public SkinButton()
+        {
+            SkinImages.TrackMouse(this, state => ControlState = state);
+        }
+
         public ControlState ControlState
         {
             get { return _controlState; }
@@ -42,30 +47,6 @@ namespace CCWin.SkinControl
         {
             get { return _downBack; }
             set { _downBack = value; Invalidate(); }
-        }
-
-        protected override void OnMouseEnter(System.EventArgs e)
-        {
-            base.OnMouseEnter(e);
-            ControlState = ControlState.Hover;
-        }
-
-        protected override void OnMouseLeave(System.EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            ControlState = ControlState.Normal;
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            if (e.Button == MouseButtons.Left) ControlState = ControlState.Pressed;
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            base.OnMouseUp(e);
-            ControlState = ClientRectangle.Contains(e.Location) ? ControlState.Hover : ControlState.Normal;
         }
 
         protected override void OnPaint(PaintEventArgs e)

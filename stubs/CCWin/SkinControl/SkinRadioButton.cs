@@ -1,6 +1,5 @@
 // Stand-in for the third-party CCWin skin library (not served by any registry): a radio button
 // that draws the image of its state (Selected* when checked) over the radio glyph.
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CCWin.SkinClass;
@@ -19,34 +18,15 @@ namespace CCWin.SkinControl
         public Image SelectedMouseBack { get; set; }
         public Image SelectedDownBack { get; set; }
 
+        public SkinRadioButton()
+        {
+            SkinImages.TrackMouse(this, state => ControlState = state);
+        }
+
         public ControlState ControlState
         {
             get { return _controlState; }
             set { _controlState = value; Invalidate(); }
-        }
-
-        protected override void OnMouseEnter(EventArgs e)
-        {
-            base.OnMouseEnter(e);
-            ControlState = ControlState.Hover;
-        }
-
-        protected override void OnMouseLeave(EventArgs e)
-        {
-            base.OnMouseLeave(e);
-            ControlState = ControlState.Normal;
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            if (e.Button == MouseButtons.Left) ControlState = ControlState.Pressed;
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            base.OnMouseUp(e);
-            ControlState = ClientRectangle.Contains(e.Location) ? ControlState.Hover : ControlState.Normal;
         }
 
         protected override void OnPaint(PaintEventArgs e)
