@@ -207,6 +207,24 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         }
 
         /// <summary>
+        /// 只读文本列：绑定属性 pProperty，列名为 "Column" + pProperty
+        /// </summary>
+        protected static DataGridViewTextBoxColumn NewColumn(string pProperty, string pHeader, int pWidth, string pFormat)
+        {
+            var column = new DataGridViewTextBoxColumn
+            {
+                DataPropertyName = pProperty,
+                HeaderText = pHeader,
+                Name = "Column" + pProperty,
+                MinimumWidth = 40,
+                Width = pWidth,
+                ReadOnly = true
+            };
+            column.DefaultCellStyle.Format = pFormat;
+            return column;
+        }
+
+        /// <summary>
         /// 释放资源
         /// </summary>
         protected override void Dispose(bool disposing)

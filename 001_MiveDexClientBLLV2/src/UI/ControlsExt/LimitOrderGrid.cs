@@ -192,21 +192,6 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         #endregion
 
         #region 组件设计器生成的代码
-        private static DataGridViewTextBoxColumn NewColumn(string pProperty, string pHeader, int pWidth, string pFormat)
-        {
-            var column = new DataGridViewTextBoxColumn
-            {
-                DataPropertyName = pProperty,
-                HeaderText = pHeader,
-                Name = "Column" + pProperty,
-                MinimumWidth = 40,
-                Width = pWidth,
-                ReadOnly = true
-            };
-            column.DefaultCellStyle.Format = pFormat;
-            return column;
-        }
-
         private void InitializeComponent()
         {
             ((ISupportInitialize)(this)).BeginInit();
