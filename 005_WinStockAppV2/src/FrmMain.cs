@@ -28,6 +28,7 @@ namespace WinStockAppV2
         private ChartViewHost _chartViewHost;
         private OrdersViewHost _ordersViewHost;
         private MainfrmStatusShowSymbol _statusShowSymbol;
+        private int? _statusGoodsId; //状态栏显示的商品：最后选择的商品，之前为默认商品
         private bool _isExit;     //不再询问直接退出
         private bool _isReLogin;  //重新登录窗口已打开
 
@@ -62,6 +63,8 @@ namespace WinStockAppV2
             _symbolGrid = new SymbolGrid(config.ImmediatelyExpand[0]) { Dock = DockStyle.Fill };
             _chartViewHost = new ChartViewHost(_symbolGrid.StockItems) { Dock = DockStyle.Fill };
             _symbolGrid.SelectSymbole += _chartViewHost.ShowTabText;
+            _statusGoodsId = config.SystemConfig.ColIntDefaultGoodsId;
+            _symbolGrid.SelectSymbole += item => _statusGoodsId = item.GoodsId;
             _ordersViewHost = new OrdersViewHost { Dock = DockStyle.Fill };
             _ordersViewHost.UiCompleteNotify += o => BeginInvoke((MethodInvoker)_ordersViewHost.CompleteAndInitializeData);
 
@@ -126,7 +129,7 @@ namespace WinStockAppV2
         }
 
         /// <summary>
-        /// 实时报价：先更新报价容器，再通知报价表、K线图、订单区和状态栏
+        /// 实时报价：先更新报价容器，再通知报价表、K线图、订单区，所选商品的报价通知状态栏
         /// </summary>
         private void ShowPrice(ImmediatelyPriceExpand e)
         {
@@ -134,7 +137,10 @@ namespace WinStockAppV2
             _symbolGrid.UpdatePlatformData(e, DataAction.UpDate);
             _chartViewHost.UpdatePlatformData(e, DataAction.UpDate);
             _ordersViewHost.UpdatePlatformData(e, DataAction.UpDate);
-            _statusShowSymbol.ChangeStatus(e);
+            if (e.SymbolId == _statusGoodsId)
+            {
+                _statusShowSymbol.ChangeStatus(e);
+            }
         }
 
         private void Instance_ImmediatelyTimeTrendHandle(TimeTrendQuantity e)

@@ -2,7 +2,7 @@
 // triggers, stop loss / take profit, forced liquidation and the overnight interest, all computed from
 // the accounts and quotes it keeps. Replies and pushes go to every session of the account:
 //   MessageDataExpand { Status = true, MessageCategory = CategoryOrder, MessagePackageList = packages
-//   PositionOrder / LimitOrder / CloseOrder (AddNew, UpDate or Remove), AccountInfo (the account's
+//   PositionOrder / LimitOrder / CloseOrder / DeliveryOrder (AddNew, UpDate or Remove), AccountInfo (the account's
 //   TB_AccountInfo), MessageNotify (the fill pop-up, MessageTitle = the new position's number),
 //   ForcedLiquidation (the positions closed) }; a refused request gets MessageErrorExpand with the reason.
 // Limit kinds (StopLossAndProfitType): 1 buy when the price falls to the limit, 2 sell when it rises
@@ -189,6 +189,39 @@ namespace TradeServer
             Answer(session, account, reply, error);
         }
 
+        /// <summary>Action Remove takes the position away at the goods' latest quote: ModifyOperType 0 closes it
+        /// (CloseOrderSaveTypes.CustomerFit), 1 delivers it (the goods are paid, a buy, or received, a sell, in full).</summary>
+        private void On(Session session, RequestModeifyPosOdr request)
+        {
+            Account account = session.Account;
+            if (account == null || account.Guid != request.UserGuid)
+            {
+                session.Send(Error("用户未登录"));
+                return;
+            }
+            string error = null;
+            MessageDataExpand reply = null;
+            lock (account)
+            {
+                Odr_PositionOrder position = account.Positions.FirstOrDefault(p => p.Col_Nva_PositionOrderGUID == request.PosOdrGuid);
+                Goods goods = position == null ? null : FindGoods(position.Col_Int_GoodsID);
+                int side = position == null ? 0 : position.Col_Int_TypeOFTrade;
+                decimal price = goods == null ? 0 : goods.ClosePrice(side, goods.Last), quantity = goods == null ? 0 : position.Col_Int_Quantity;
+                error = goods == null ? "持仓单不存在或已平仓"
+                    : request.Action != DataAction.Remove || (request.ModifyOperType != 0 && request.ModifyOperType != 1) ? "不支持的持仓单操作"
+                    : request.ModifyOperType == 1 && side * price * quantity + goods.CommissionOf(price, quantity) > account.Balance + position.Col_Dec_OccupiedCapital ? "可用预付款不足"
+                    : null;
+                if (error == null)
+                {
+                    MessagePackage done = request.ModifyOperType == 0
+                        ? Package(TsNetDataTablesType.CloseOrder, DataAction.AddNew, Close(account, goods, position, price, "客户平仓", CloseOrderSaveTypes.CustomerFit))
+                        : Package(TsNetDataTablesType.DeliveryOrder, DataAction.AddNew, Deliver(account, goods, position, price, session.RemoteAddress));
+                    reply = Data(MessagePackageGroup.CategoryOrder, done, Package(TsNetDataTablesType.PositionOrder, DataAction.Remove, position), AccountPackage(account));
+                }
+            }
+            Answer(session, account, reply, error);
+        }
+
         /// <summary>On every quote: fills or expires the goods' limit orders, closes the positions whose stop
         /// loss or take profit it reaches, charges interest at a new trading day, and liquidates an account
         /// whose money no longer covers its losses.</summary>
@@ -229,9 +262,11 @@ namespace TradeServer
                     {
                         int side = position.Col_Int_TypeOFTrade;
                         decimal price = goods.ClosePrice(side, quote), stopLoss = position.Col_Flo_StopLossPrice, stopProfit = position.Col_Flo_StopProfitPrice;
-                        if ((stopLoss > 0 && side * (price - stopLoss) <= 0) || (stopProfit > 0 && side * (price - stopProfit) >= 0))
+                        bool stopLossReached = stopLoss > 0 && side * (price - stopLoss) <= 0;
+                        if (stopLossReached || (stopProfit > 0 && side * (price - stopProfit) >= 0))
                         {
-                            packages.Add(Package(TsNetDataTablesType.CloseOrder, DataAction.AddNew, Close(account, goods, position, price, "止损止盈平仓")));
+                            packages.Add(Package(TsNetDataTablesType.CloseOrder, DataAction.AddNew, Close(account, goods, position, price, "止损止盈平仓",
+                                stopLossReached ? CloseOrderSaveTypes.StopLoss : CloseOrderSaveTypes.StopProfit)));
                             packages.Add(Package(TsNetDataTablesType.PositionOrder, DataAction.Remove, position));
                         }
                         else if (newDay)
@@ -246,7 +281,7 @@ namespace TradeServer
                         var closed = positions.Select(p =>
                         {
                             Goods g = FindGoods(p.Col_Int_GoodsID);
-                            return (IIPlatformEntity)Close(account, g, p, g.ClosePrice(p.Col_Int_TypeOFTrade, g.Last), "爆仓强制平仓");
+                            return (IIPlatformEntity)Close(account, g, p, g.ClosePrice(p.Col_Int_TypeOFTrade, g.Last), "爆仓强制平仓", CloseOrderSaveTypes.ForcedLiquidation);
                         }).ToArray();
                         packages.Add(Package(TsNetDataTablesType.ForcedLiquidation, DataAction.Remove, positions.ToArray()));
                         packages.Add(Package(TsNetDataTablesType.CloseOrder, DataAction.AddNew, closed));
@@ -324,7 +359,7 @@ namespace TradeServer
         }
 
         /// <summary>Closes a position at the price: the close order with its profit, margin back, close commission taken.</summary>
-        private static Odr_CloseOrder Close(Account account, Goods goods, Odr_PositionOrder position, decimal price, string reason)
+        private static Odr_CloseOrder Close(Account account, Goods goods, Odr_PositionOrder position, decimal price, string reason, CloseOrderSaveTypes saveType)
         {
             decimal quantity = position.Col_Int_Quantity;
             var close = new Odr_CloseOrder
@@ -348,7 +383,7 @@ namespace TradeServer
                 Col_Flo_HoldPositionPrice = position.Col_Flo_HoldPositionPrice,
                 Col_Nva_PositionOdrGuid = position.Col_Nva_PositionOrderGUID,
                 Col_Dat_PositionOrderCreateTime = position.Col_Dat_CreateTime,
-                Col_Int_OrderSaveType = position.Col_Int_OrderSaveType,
+                Col_Int_OrderSaveType = (int)saveType,
                 Col_Int_PosOdr_Spread = position.Col_Int_PosOdr_Spread,
                 Col_Int_GoodsID = goods.Id
             };
@@ -356,6 +391,38 @@ namespace TradeServer
             account.Closed.Add(close);
             account.Move(reason, close.Col_Nva_CloseOrderNum, -position.Col_Dec_OccupiedCapital, 0, close.Col_Flo_ProfitAndLoss, close.Col_Dec_CloseCommission);
             return close;
+        }
+
+        /// <summary>Delivers a position at the price: the delivery order, margin back, the goods' value paid (a buy)
+        /// or received (a sell) and the delivery commission taken.</summary>
+        private static Odr_DeliveryOrder Deliver(Account account, Goods goods, Odr_PositionOrder position, decimal price, string ip)
+        {
+            decimal quantity = position.Col_Int_Quantity;
+            var delivery = new Odr_DeliveryOrder
+            {
+                ColNvaDeliveryGuid = NewGuid(),
+                ColNvaDeliveryNumber = Number("D"),
+                ColNvaCommodityName = goods.Name,
+                ColNvaCommodityGuid = goods.Guid,
+                ColFloQuantity = quantity,
+                ColNvaTypeOfTradeName = position.Col_Nva_TypeOFTradeName,
+                ColIntTypeOfTrade = position.Col_Int_TypeOFTrade,
+                ColFloHoldPositionPrice = position.Col_Flo_HoldPositionPrice,
+                ColFloDeliveryPrice = price,
+                ColFloDeliveryAmount = price * quantity,
+                ColDatHoldPositionTime = position.Col_Dat_CreateTime,
+                ColDatDeliveryTime = DateTime.Now,
+                ColFloOpenCommission = position.Col_Dec_OpenCommission,
+                ColFloDeliveryCommission = goods.CommissionOf(price, quantity),
+                ColFloOvernightInterest = position.Col_Dec_OvernightInterest,
+                ColNvaUserGuid = account.Guid,
+                ColNvaUserIpAddress = ip
+            };
+            account.Positions.Remove(position);
+            account.Deliveries.Add(delivery);
+            account.Move("提货", delivery.ColNvaDeliveryNumber, -position.Col_Dec_OccupiedCapital, 0, 0, delivery.ColFloDeliveryCommission.Value,
+                deposit: -position.Col_Int_TypeOFTrade * delivery.ColFloDeliveryAmount.Value);
+            return delivery;
         }
 
         /// <summary>Trading-day start: charges the position's overnight interest and records its settlement at the price.</summary>

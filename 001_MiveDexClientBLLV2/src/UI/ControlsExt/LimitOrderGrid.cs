@@ -9,7 +9,7 @@ using MiveDex.UniversalV2;
 namespace MiveDex.ClientBLLV2.UI.ControlsExt
 {
     /// <summary>
-    /// 委托单列表：显示未成交的限价委托，双击或右键菜单打开修改窗口并把修改结果发送到服务器。
+    /// 委托单列表：显示未成交的限价委托，双击或右键菜单打开修改窗口并把修改结果发送到服务器，右键菜单也可撤销委托。
     /// </summary>
     public class LimitOrderGrid : GridBase, INotifyPlatformData
     {
@@ -65,6 +65,10 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             {
                 if (CurrentRow != null) ModifyLimitOrder(CurrentRow.DataBoundItem as Odr_LimitOrder);
             });
+            _mContextMenu.Items.Add("撤销委托单", null, (s, e) =>
+            {
+                if (CurrentRow != null) CancelLimitOrder(CurrentRow.DataBoundItem as Odr_LimitOrder);
+            });
             ContextMenuStrip = _mContextMenu;
         }
 
@@ -110,6 +114,28 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 {
                     MessageBox.Show("你的网络出现异常,请重试修改操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// 确认后发送 Action = Remove 的 RequestModeifyLimitOdr，服务器撤销委托并退回冻结预付款
+        /// </summary>
+        private void CancelLimitOrder(Odr_LimitOrder pOrder)
+        {
+            if (pOrder == null) return;
+            if (MessageBox.Show("确定要撤销委托单吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            ImmediatelyPriceExpand last = SymbolContainer.Instance.GetSymbolByCommInfoGuid(pOrder.Col_Nva_CommInfo_CommodityGUID);
+            var request = new RequestModeifyLimitOdr
+            {
+                LimitOdrGuid = pOrder.Col_Nva_LimitOrderGUID,
+                UserGuid = pOrder.Col_Nva_UserInfo_UserGUID,
+                Action = DataAction.Remove,
+                SymbolTime = last.AskTime,
+                SymbolMessageId = last.MessageId
+            };
+            if (!SocketManager.Instance.SendMessage(request))
+            {
+                MessageBox.Show("你的网络出现异常,请重试撤销操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

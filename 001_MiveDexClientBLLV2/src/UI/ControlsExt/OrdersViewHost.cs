@@ -387,13 +387,14 @@ popupNotifier1.Popup();
         }
 
         /// <summary>
-        /// This needs OnLoad to have run, because the three grids are created in InitGrid.
+        /// This needs OnLoad to have run, because the grids are created in InitGrid.
         /// </summary>
         public void CompleteAndInitializeData()
         {
             _mPosOrderGrid.CompleteAndInitializeData();
             _mCloseOrderGrid.CompleteAndInitializeData();
             _mLimitOrderGrid.CompleteAndInitializeData();
+            _deliveryOrderGrid.CompleteAndInitializeData();
         }
         #endregion
 

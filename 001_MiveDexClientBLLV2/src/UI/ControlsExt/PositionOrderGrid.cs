@@ -11,7 +11,8 @@ using MiveDex.UniversalV2;
 namespace MiveDex.ClientBLLV2.UI.ControlsExt
 {
     /// <summary>
-    /// 持仓单列表：显示当前持仓，按每笔行情重算浮动盈亏，并把持仓汇总通知账户状态栏。
+    /// 持仓单列表：显示当前持仓，按每笔行情重算浮动盈亏，并把持仓汇总通知账户状态栏；
+    /// 双击或右键菜单平仓，启用提货时右键菜单也可提货。
     /// </summary>
     public class PositionOrderGrid : GridBase, INotifyPlatformData
     {
@@ -24,6 +25,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         private decimal? _mAmountOfMoney;
 
         private DataGridViewTextBoxColumn _mColumnProfit;
+        private ContextMenuStrip _mContextMenu;
 
         public event Action<IPlatformBase> UiCompleteNotify;
 
@@ -60,6 +62,44 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             _mSource.RaiseListChangedEvents = true;
             _mSource.DataSource = _mBList;
             DataSource = _mSource;
+
+            _mContextMenu = new ContextMenuStrip();
+            _mContextMenu.Items.Add("平仓", null, (s, e) =>
+            {
+                if (CurrentRow != null) RemovePositionOrder(CurrentRow.DataBoundItem as Odr_PositionOrder, 0);
+            });
+            if (ClientConfigUnity.Instance.ClientPlatform.IsDeliveryOrder)
+            {
+                _mContextMenu.Items.Add("提货", null, (s, e) =>
+                {
+                    if (CurrentRow != null) RemovePositionOrder(CurrentRow.DataBoundItem as Odr_PositionOrder, 1);
+                });
+            }
+            ContextMenuStrip = _mContextMenu;
+        }
+
+        /// <summary>
+        /// 确认后发送 Action = Remove 的 RequestModeifyPosOdr：pModifyOperType 0 平仓，1 提货，服务器按商品最新行情成交
+        /// </summary>
+        private void RemovePositionOrder(Odr_PositionOrder pOrder, int pModifyOperType)
+        {
+            if (pOrder == null) return;
+            string operation = pModifyOperType == 1 ? "提货" : "平仓";
+            if (MessageBox.Show("确定要" + operation + "吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            ImmediatelyPriceExpand last = SymbolContainer.Instance.GetSymbolByCommInfoGuid(pOrder.Col_Nva_CommInfo_CommodityGUID);
+            var request = new RequestModeifyPosOdr
+            {
+                UserGuid = pOrder.Col_Nva_UserInfo_UserGUID,
+                PosOdrGuid = pOrder.Col_Nva_PositionOrderGUID,
+                OdrTypeOfTrade = pOrder.Col_Int_TypeOFTrade,
+                SymbolMessageId = last == null ? null : last.MessageId,
+                Action = DataAction.Remove,
+                ModifyOperType = pModifyOperType
+            };
+            if (!SocketManager.Instance.SendMessage(request))
+            {
+                MessageBox.Show("你的网络出现异常,请重试" + operation + "操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private int IndexOfOrder(string pPositionOrderGuid)
@@ -129,6 +169,12 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             };
             if (_mAmountOfMoney.HasValue) dr.Add(OrderInfoExpUiTypes.AmountOfMoney, _mAmountOfMoney.Value);
             handler(dr);
+        }
+
+        protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellDoubleClick(e);
+            if (e.RowIndex >= 0) RemovePositionOrder(Rows[e.RowIndex].DataBoundItem as Odr_PositionOrder, 0);
         }
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)

@@ -203,7 +203,6 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                     this.NotifyPriceTofrmOrder -= ekBid;
                                 }
                             }
-                            NotifyPriceTofrmOrder = null;
                             break;
                         case "_iAskItem":
                             var frmAskOrder = new FrmOrder(vItem, _mImmPrice, SelectDirection.Ask, OrderType.Postion, StockItems);
@@ -225,7 +224,6 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                     this.NotifyPriceTofrmOrder -= ekAsk;
                                 }
                             }
-                            NotifyPriceTofrmOrder = null;
                             break;
                     }
                 }), vItem);
@@ -420,7 +418,6 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         this.NotifyPriceTofrmOrder -= ek;
                     }
                 }
-                NotifyPriceTofrmOrder = null;
             }
         }
 
