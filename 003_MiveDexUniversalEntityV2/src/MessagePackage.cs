@@ -20,7 +20,7 @@ namespace MiveDex.UniversalEntityV2
         }
 
         /// <summary>
-        /// Each overload wraps the value in a typed ProtoObject so that protobuf-net can serialize
+        /// Each value is kept as a typed ProtoObject, a MessagePackage as itself, so that protobuf-net can serialize
         /// a dictionary of mixed value types. Like Dictionary.Add, it throws on a duplicate key.
         /// </summary>
         public void Add(TKey key, byte[] value)

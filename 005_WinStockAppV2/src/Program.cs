@@ -40,8 +40,7 @@ namespace WinStockAppV2
 
             switch (_currentOS.Platform)
             {
-                // Win32NT covers the NT family; every other platform only shows a message and
-                // exits.
+                // Win32NT and Unix run; every other platform only shows a message and exits.
                 case PlatformID.Win32NT:
                 case PlatformID.Unix:
                     {

@@ -497,7 +497,7 @@ popupNotifier1.Popup();
                     case DataAction.Refresh:
                         {
                             // Removed before Add so the cache holds only the newly pushed config
-                            // under this key. Create, Update and ForceRefreshData all replace it;
+                            // under this key. AddNew, UpDate and Refresh all replace it;
                             // any other action leaves the cache as it was.
                             ClientCacheEx.Instance.Remove(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
                             ClientCacheEx.Instance.Add(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString(), sw);

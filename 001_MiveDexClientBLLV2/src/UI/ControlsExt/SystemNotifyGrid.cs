@@ -26,6 +26,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             this.CellDoubleClick += new DataGridViewCellEventHandler(SystemNotifyGrid_CellContentDoubleClick);
         }
 
+        // Wired to CellDoubleClick: it answers a double-click anywhere on the row, not only on cell content.
         void SystemNotifyGrid_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             // An index of -1 means a header cell was clicked, which has no bound notice.
