@@ -23,7 +23,6 @@ namespace TradeServer
             _tcp = tcp;
             _stream = tcp.GetStream();
             RemoteAddress = tcp.Client.RemoteEndPoint.ToString();
-            LastSeen = DateTime.Now;
         }
 
         /// <summary>"ip:port" of the client.</summary>
@@ -34,9 +33,6 @@ namespace TradeServer
 
         /// <summary>ClientGuid the client sent with its login.</summary>
         public string ClientGuid { get; set; }
-
-        /// <summary>Time of the last frame received (any frame is a sign of life).</summary>
-        public DateTime LastSeen { get; private set; }
 
         public void Start()
         {
@@ -78,7 +74,6 @@ namespace TradeServer
                 while (_closed == 0)
                 {
                     object message = _package.Decode(_stream, false);
-                    LastSeen = DateTime.Now;
                     if (message != null)
                     {
                         _server.Handle(this, message);

@@ -10,7 +10,6 @@ namespace MiveDex.PermissionsV2
     public sealed class ULogin
     {
         private ClientUtilityEntityNetTran _mLoginUser;
-        private List<string> _mPermissions = new List<string>();
 
         public static ULogin Instance
         {
@@ -30,7 +29,6 @@ namespace MiveDex.PermissionsV2
                 return false;
             }
             _mLoginUser = pClientConfig;
-            _mPermissions = pPermissions ?? new List<string>();
             return true;
         }
 

@@ -34,16 +34,6 @@ namespace MiveDex.UPracticalClientV2.beetlenp
         public bool LittleEndian { get; set; }
 
         /// <summary>
-        /// 连接时传入的连接密钥，原样保存
-        /// </summary>
-        public string Key { get; private set; }
-
-        /// <summary>
-        /// 连接时传入的公钥，原样保存
-        /// </summary>
-        public string Pub { get; private set; }
-
-        /// <summary>
         /// 是否已连接
         /// </summary>
         public bool Connected
@@ -60,8 +50,6 @@ namespace MiveDex.UPracticalClientV2.beetlenp
         /// </summary>
         public bool Connect(string host, int port, string key, string pub)
         {
-            Key = key;
-            Pub = pub;
             var tcp = new TcpClient { NoDelay = true };
             try
             {

@@ -33,9 +33,8 @@ namespace CCWin.SkinControl
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Image image = SkinImages.Pick(Checked, _controlState, NormlBack, MouseBack, DownBack, SelectedNormlBack, SelectedMouseBack, SelectedDownBack);
-            int w = DefaultCheckButtonWidth;
-            if (image != null) e.Graphics.DrawImage(image, new Rectangle(0, (Height - w) / 2, w, w));
+            SkinImages.PaintGlyph(e.Graphics, Height, DefaultCheckButtonWidth, Checked, _controlState,
+                NormlBack, MouseBack, DownBack, SelectedNormlBack, SelectedMouseBack, SelectedDownBack);
         }
     }
 }

@@ -23,6 +23,14 @@ namespace CCWin.SkinControl
             return normal;
         }
 
+        /// <summary>Draws the image of the state, width by width, at the left of a control of the given height, centred in height.</summary>
+        internal static void PaintGlyph(Graphics g, int height, int width, bool selected, ControlState state, Image normal, Image mouse,
+            Image down, Image selectedNormal, Image selectedMouse, Image selectedDown)
+        {
+            Image image = Pick(selected, state, normal, mouse, down, selectedNormal, selectedMouse, selectedDown);
+            if (image != null) g.DrawImage(image, new Rectangle(0, (height - width) / 2, width, width));
+        }
+
         /// <summary>Sets the control's state from the mouse: Hover inside, Pressed while the left button is down.</summary>
         internal static void TrackMouse(Control control, Action<ControlState> setState)
         {

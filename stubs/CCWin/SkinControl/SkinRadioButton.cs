@@ -32,8 +32,8 @@ namespace CCWin.SkinControl
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            Image image = SkinImages.Pick(Checked, _controlState, NormlBack, MouseBack, DownBack, SelectedNormlBack, SelectedMouseBack, SelectedDownBack);
-            if (image != null) e.Graphics.DrawImage(image, new Rectangle(0, (Height - GlyphWidth) / 2, GlyphWidth, GlyphWidth));
+            SkinImages.PaintGlyph(e.Graphics, Height, GlyphWidth, Checked, _controlState,
+                NormlBack, MouseBack, DownBack, SelectedNormlBack, SelectedMouseBack, SelectedDownBack);
         }
     }
 }
