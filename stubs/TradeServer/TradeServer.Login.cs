@@ -107,6 +107,8 @@ namespace TradeServer
                     ColNvaCloseTime = Settings.OpenTime,
                     ColIntPlatformIsOpen = 1,
                     ColIntDefaultGoodsId = first.Id,
+                    // OnQuote liquidates an account whose net value falls below its occupied margin
+                    ColIntForcedClosePercentage = 100,
                     PointOfCurrency = 2
                 },
                 PolicyOptions = new TbPolicyOptions
