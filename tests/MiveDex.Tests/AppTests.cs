@@ -1,19 +1,19 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using CCWin.SkinControl;
 using MiveDex.ClientBLLV2.UI.ControlsExt;
 using MiveDex.ClientBLLV2.USPClientDataController;
+using MiveDex.ClientGraphicsView.TeeChartEx;
 using MiveDex.PermissionsV2;
 using MiveDex.UniversalEntityV2;
 using MiveDex.UniversalEntityV2.ViewModel;
 using MiveDex.UPracticalClientV2.beetlenp;
 using WinStockAppV2;
 using Xunit;
+using static MiveDex.Tests.ServerConnection;
 
 namespace System.Runtime.CompilerServices
 {
@@ -27,11 +27,15 @@ namespace MiveDex.Tests
     internal static class AppFiles
     {
         /// <summary>The program reads BaseDirectory + "1y.cf" and + "UI\\*.xml"; xunit's AppDomain under Mono gives a
-        /// BaseDirectory without the trailing separator, so the shipped files are copied to where those paths point.</summary>
+        /// BaseDirectory without the trailing separator, so the shipped files are copied to where those paths point.
+        /// Sound goes to ALSA's null device: without a sound card Mono's SoundPlayer never returns, and every order
+        /// sound would keep a pool thread busy for good.</summary>
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void PlaceSettings()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
+            File.WriteAllText(Path.Combine(dir, "asound-null.conf"), "pcm.!default { type null }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(dir, "asound-null.conf"));
             if (dir.EndsWith(Path.DirectorySeparatorChar.ToString()) || !File.Exists(Path.Combine(dir, "1y.cf")))
             {
                 return;
@@ -45,11 +49,12 @@ namespace MiveDex.Tests
         }
     }
 
-    /// <summary>Part 005 as Program.Main runs it: settings, type registration, the login window and the main window.</summary>
+    /// <summary>Part 005 as Program.Main runs it: settings, type registration, the login window (refused logins,
+    /// registration) and the main window, which asks for a new login after a reconnect.</summary>
     public class AppTests
     {
         [Fact]
-        public void StartPathLoadsShippedSettingsRegistersTypesAndBuildsWindows()
+        public void StartPathLoadsShippedSettingsAndRegistersTypes()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             Assert.NotNull(ClientConfigUnity.Instance.ClientPlatform);
@@ -69,85 +74,75 @@ namespace MiveDex.Tests
 
             TypesRegisterList.Instance.Register(Assembly.LoadFile(Path.Combine(dir, "MiveDex.UniversalEntityV2.dll")));
             Assert.Same(typeof(ClientUtilityEntityNetTran), TypesRegisterList.Instance.GetType(typeof(ClientUtilityEntityNetTran).FullName));
+        }
 
-            using (new FrmMain())
-            using (var login = new LoginForm())
+        [Fact]
+        public void DemoLoginOpensMainWindowWithTheNoticeTickingQuotesAndTheDefaultChart()
+        {
+            using (var c = new ServerConnection())
             {
-                Assert.Single(login.Controls.Find("buttonLogin", true));
+                var main = c.OpenMain();
+                Assert.Equal("demo", ULogin.Instance.CurrentLoginUserClientConfig().UserInfo.Col_Nva_UserID);
+                var items = Rows<ViewStockItem>(Find<SymbolGrid>(main));
+                Assert.Equal(c.Server.Settings.Goods.Select(g => g.Name).OrderBy(n => n), items.Select(i => i.ProductNameText).OrderBy(n => n));
+                var firstAsks = items.Select(i => i.ProductPriceAsk).ToList();
+                Pump(() => items.Where((item, i) => item.ProductPriceAsk != firstAsks[i]).Any());
+                string defaultGoods = c.Server.Settings.Goods[0].Name;
+                Pump(() => FindAll<NeoTabControlLibrary.NeoTabPage>(main).Any(p => p.Text.Contains(defaultGoods)));
+                Pump(() => FindAll<ChartEx>(main).Any(chart => chart.MCandle.Count > 0));
             }
         }
 
         [Fact]
-        public void DemoLoginThroughLoginFormOpensMainWindowWithTickingQuotes()
+        public void RefusedLoginsShowTheirTextAndKeepTheLoginWindow()
         {
-            TypesRegisterList.Instance.Register(typeof(DataSegment).Assembly);
-            var servers = ClientConfigUnity.Instance.ClientPlatform.PlatformServerUrl;
-            var ports = servers.Select(s => s.Port).ToArray();
-            using (var server = TradeServer.TradeServer.Run("0"))
-            using (var noticeCloser = new System.Windows.Forms.Timer { Interval = 100 })
+            using (var c = new ServerConnection())
             {
-                foreach (var s in servers) s.Port = server.Port;
-                var demo = server.Settings.Accounts.First(a => !a.Real);
-                var main = new FrmMain();
-                try
-                {
-                    var login = new LoginForm();
-                    login.Show();
-                    var button = (Button)login.Controls.Find("buttonLogin", true).Single();
-                    Pump(() => button.Enabled);
-                    ((SkinTextBox)login.Controls.Find("textBoxId", true).Single()).SkinTxt.Text = demo.Id;
-                    ((SkinTextBox)login.Controls.Find("textBoxPwd", true).Single()).SkinTxt.Text = demo.Password;
-                    ((CheckBox)login.Controls.Find("cbMarket", true).Single()).Checked = true;
-                    button.PerformClick();
-                    Pump(() => login.DialogResult == DialogResult.OK);
-                    Assert.Equal(demo.Id, ULogin.Instance.CurrentLoginUserClientConfig().UserInfo.Col_Nva_UserID);
-
-                    // the first login notice opens in a dialog: close it from inside its loop
-                    int notices = 0;
-                    noticeCloser.Tick += (o, e) => Application.OpenForms.OfType<FrmViewNoticecs>().ToList().ForEach(f => { notices++; f.Close(); });
-                    noticeCloser.Start();
-                    main.Show();
-                    var grid = Find<SymbolGrid>(main);
-                    Pump(() => grid.Rows.Count == server.Settings.Goods.Count);
-                    var items = grid.Rows.Cast<DataGridViewRow>().Select(r => (ViewStockItem)r.DataBoundItem).ToList();
-                    Assert.Equal(server.Settings.Goods.Select(g => g.Name).OrderBy(n => n), items.Select(i => i.ProductNameText).OrderBy(n => n));
-                    var firstAsks = items.Select(i => i.ProductPriceAsk).ToList();
-                    Pump(() => items.Where((item, i) => item.ProductPriceAsk != firstAsks[i]).Any());
-                    var defaultGoods = items.Single(i => i.GoodsId == server.Settings.Goods[0].Id);
-                    Pump(() => FindAll<NeoTabControlLibrary.NeoTabPage>(main).Any(p => p.Text.Contains(defaultGoods.ProductNameText)));
-                    Pump(() => notices > 0);
-                }
-                finally
-                {
-                    typeof(FrmMain).GetField("_isExit", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(main, true);
-                    main.Close();
-                    for (int i = 0; i < servers.Length; i++) servers[i].Port = ports[i];
-                }
+                Assert.False(c.Login("demo", "demo123x"));
+                Assert.Contains(ClientConfigUnity.Instance.GeErrorMessageById(TradeServer.TradeServer.StatusWrongPassword).MessageText, c.Messages[0]);
+                // Messages[1] is the exit question of the refused login's window, closed by Login
+                Assert.False(c.Login("demo", ""));
+                Assert.Contains("登录账户和登录密码必须填写", c.Messages[2]);
             }
         }
 
-        private static void Pump(Func<bool> done)
+        [Fact]
+        public void RegisteredDemoAccountLogsIn()
         {
-            var end = DateTime.Now.AddSeconds(20);
-            while (!done() && DateTime.Now < end)
+            using (var c = new ServerConnection())
             {
-                Application.DoEvents();
-                Thread.Sleep(20);
+                c.When<RegisterForm>(f =>
+                {
+                    var boxes = f.Controls.OfType<TextBox>().ToList();
+                    boxes[0].Text = "newuser";
+                    boxes[1].Text = "新用户";
+                    boxes[2].Text = boxes[3].Text = "pw1234";
+                    f.Controls.OfType<Button>().Single().PerformClick();
+                });
+                var login = new LoginForm();
+                login.Show();
+                Find<Button>(login, "btnRegister").PerformClick();
+                string id = Find<SkinTextBox>(login, "textBoxId").SkinTxt.Text, password = Find<SkinTextBox>(login, "textBoxPwd").SkinTxt.Text;
+                Assert.Equal("newuser pw1234", id + " " + password);
+                LogIn(login, id, password);
+                Assert.Equal(DialogResult.OK, login.DialogResult);
+                Assert.Equal("newuser", ULogin.Instance.CurrentLoginUserClientConfig().UserInfo.Col_Nva_UserID);
             }
-            Assert.True(done());
         }
 
-        private static T Find<T>(Control root) where T : Control
+        [Fact]
+        public void AfterTheServerRestartsTheMainWindowReconnectsAndAsksForANewLogin()
         {
-            return FindAll<T>(root).First();
-        }
-
-        private static IEnumerable<T> FindAll<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
+            using (var c = new ServerConnection())
             {
-                if (c is T) yield return (T)c;
-                foreach (var d in FindAll<T>(c)) yield return d;
+                var main = c.OpenMain();
+                var before = ULogin.Instance.CurrentLoginUserClientConfig();
+                c.When<LoginForm>(f => LogIn(f, "demo", "demo123"));
+                c.Restart();
+                Pump(() => ULogin.Instance.CurrentLoginUserClientConfig() != before && !Application.OpenForms.OfType<LoginForm>().Any());
+                var items = Rows<ViewStockItem>(Find<SymbolGrid>(main));
+                var asks = items.Select(i => i.ProductPriceAsk).ToList();
+                Pump(() => items.Where((item, i) => item.ProductPriceAsk != asks[i]).Any());
             }
         }
     }
