@@ -27,6 +27,7 @@ namespace MiveDex.Tests
                 {
                     Find<RadioButton>(f, "radioButtonBid").Checked = true;
                     Find<NumericUpDown>(f, "numericUpDownZS").Value = ask - 1;
+                    // a click goes through CheckState; under Mono setting Checked does not raise the CheckStateChanged the panel reads
                     Find<CheckBox>(f, "checkBoxZS").CheckState = CheckState.Checked;
                 });
                 var positions = c.Tab<PositionOrderGrid>("持仓单");
@@ -61,6 +62,7 @@ namespace MiveDex.Tests
                 {
                     var price = Find<NumericUpDown>(f, "numericLimitPrice");
                     price.Value = bid + 1;
+                    // the price reaches the order when the user leaves the box
                     price.Select();
                     Find<CheckBox>(f, "checkBoxConfirm").Select();
                 });
