@@ -95,7 +95,7 @@ namespace MiveDex.Tests
 
         /// <summary>Picks the gold row's buy price on the quote board and opens the order window from the menu;
         /// fill sets the window's inputs, then the order is confirmed and sent (a window that does not send fails the test).</summary>
-        private static void Order(ServerConnection c, string menu, Action<Form> fill)
+        internal static void Order(ServerConnection c, string menu, Action<Form> fill)
         {
             var board = Find<SymbolGrid>(c.Main);
             board.CurrentCell = board.Rows.Cast<DataGridViewRow>().Single(r => ((ViewStockItem)r.DataBoundItem).GoodsId == Gold).Cells["Column4"];
