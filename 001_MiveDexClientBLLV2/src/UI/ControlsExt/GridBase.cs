@@ -225,6 +225,17 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         }
 
         /// <summary>
+        /// 发送订单操作请求，发送失败时提示用户重试 pOperation 操作
+        /// </summary>
+        protected static void SendOrderRequest<T>(T pRequest, string pOperation) where T : class, MiveDex.UniversalV2.IPlatformBase, new()
+        {
+            if (!SocketManager.Instance.SendMessage(pRequest))
+            {
+                MessageBox.Show("你的网络出现异常,请重试" + pOperation + "操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+
+        /// <summary>
         /// 释放资源
         /// </summary>
         protected override void Dispose(bool disposing)

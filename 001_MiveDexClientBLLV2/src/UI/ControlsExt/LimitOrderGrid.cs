@@ -110,10 +110,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     SymbolTime = last.AskTime,
                     SymbolMessageId = last.MessageId
                 };
-                if (!SocketManager.Instance.SendMessage(request))
-                {
-                    MessageBox.Show("你的网络出现异常,请重试修改操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
+                SendOrderRequest(request, "修改");
             }
         }
 
@@ -125,18 +122,14 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             if (pOrder == null) return;
             if (MessageBox.Show("确定要撤销委托单吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             ImmediatelyPriceExpand last = SymbolContainer.Instance.GetSymbolByCommInfoGuid(pOrder.Col_Nva_CommInfo_CommodityGUID);
-            var request = new RequestModeifyLimitOdr
+            SendOrderRequest(new RequestModeifyLimitOdr
             {
                 LimitOdrGuid = pOrder.Col_Nva_LimitOrderGUID,
                 UserGuid = pOrder.Col_Nva_UserInfo_UserGUID,
                 Action = DataAction.Remove,
                 SymbolTime = last.AskTime,
                 SymbolMessageId = last.MessageId
-            };
-            if (!SocketManager.Instance.SendMessage(request))
-            {
-                MessageBox.Show("你的网络出现异常,请重试撤销操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            }, "撤销");
         }
 
         protected override void OnCellDoubleClick(DataGridViewCellEventArgs e)

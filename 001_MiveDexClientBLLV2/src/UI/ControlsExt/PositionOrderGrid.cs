@@ -87,7 +87,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             string operation = pModifyOperType == 1 ? "提货" : "平仓";
             if (MessageBox.Show("确定要" + operation + "吗?", "系统提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             ImmediatelyPriceExpand last = SymbolContainer.Instance.GetSymbolByCommInfoGuid(pOrder.Col_Nva_CommInfo_CommodityGUID);
-            var request = new RequestModeifyPosOdr
+            SendOrderRequest(new RequestModeifyPosOdr
             {
                 UserGuid = pOrder.Col_Nva_UserInfo_UserGUID,
                 PosOdrGuid = pOrder.Col_Nva_PositionOrderGUID,
@@ -95,11 +95,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 SymbolMessageId = last == null ? null : last.MessageId,
                 Action = DataAction.Remove,
                 ModifyOperType = pModifyOperType
-            };
-            if (!SocketManager.Instance.SendMessage(request))
-            {
-                MessageBox.Show("你的网络出现异常,请重试" + operation + "操作;", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
+            }, operation);
         }
 
         private int IndexOfOrder(string pPositionOrderGuid)
