@@ -270,7 +270,7 @@ namespace MiveDex.ClientBLLV2
                         // during a slow connect; finally restarts it with a new random delay and
                         // period between 3 and 10 seconds, even if Connect throws.
                         _mReConnection.Change(-1, -1);
-                        isOk = Connect(m_serverInfoList, m_netAgency);
+                        isOk = m_serverInfoList != null ? Connect(m_serverInfoList, m_netAgency) : Connect(_rConnectionIp, _rPort, _licKeyXml, _licPubXml);
                     }
                     finally
                     {
