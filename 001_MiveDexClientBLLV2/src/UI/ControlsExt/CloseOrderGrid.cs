@@ -183,7 +183,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
                          // EndNew commits the new item, so the row stays if the binding source
                          // later cancels pending edits.
-                         _mBList.EndNew(0);
+                         _mBList.EndNew(_mBList.Count - 1);
                      }
 
                  if (_mSource.SupportsChangeNotification)
@@ -277,7 +277,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 }
                 // This runs also when nothing was added, as for a duplicate or a type other than
                 // Odr_CloseOrder.
-                _mBList.EndNew(0);
+                _mBList.EndNew(_mBList.Count - 1);
                 if (_mSource.SupportsChangeNotification)
                 {
                     var cm = (CurrencyManager)BindingContext[_mSource];

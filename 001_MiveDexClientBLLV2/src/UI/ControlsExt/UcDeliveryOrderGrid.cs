@@ -223,7 +223,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 entityGrid.ColNvaTypeOfTradeName = pItem.ColNvaTypeOfTradeName;
                 entityGrid.ColNvaUserGuid = pItem.ColNvaUserGuid;
                 entityGrid.ColNvaUserIpAddress = pItem.ColNvaUserIpAddress;
-                _mBList.EndNew(0);
+                _mBList.EndNew(_mBList.Count - 1);
             }
             RefreshNotifySource();
         }

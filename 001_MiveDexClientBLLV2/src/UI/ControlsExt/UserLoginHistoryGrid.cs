@@ -112,7 +112,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     item.Col_Nva_UserPCInfo = model.Col_Nva_UserPCInfo;
                 }
                 // EndNew runs even when AddNew returned null.
-                this._mBList.EndNew(0);
+                this._mBList.EndNew(this._mBList.Count - 1);
             }
             if (this._mSource.SupportsChangeNotification)
             {
