@@ -453,12 +453,12 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 if (item.TotalCount > MaxPageSize)
                 {
                     //显示页面信息,大于则显示
-                    userPage1.Enabled = false;
+                    userPage1.Enabled = _tCount <= 0;
                     userPage1.Invoke(new InvokeShowPage(ShowPage), new object[] { item.TotalCount });
                 }
                 else
                 {
-                    userPage1.Enabled = false;
+                    userPage1.Enabled = _tCount <= 0;
                 }
             }
         }
