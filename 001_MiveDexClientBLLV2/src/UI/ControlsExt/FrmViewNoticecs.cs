@@ -25,9 +25,9 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
         private string ProcessHtml( Tb_Notice pContent )
         {
-            // The template path comes from the process's current working directory, not the
-            // executable's folder.
-            var vTmpl = TemplateManager.FromFile( System.Environment.CurrentDirectory + "\\_Notice.htm" );
+            // The template path comes from the executable's folder, not the process's current
+            // working directory.
+            var vTmpl = TemplateManager.FromFile( Application.StartupPath + "\\_Notice.htm" );
             vTmpl.SetValue( "Title", pContent.ColNvaTitle );
             vTmpl.SetValue( "Content", pContent.ColNvaContent );
             vTmpl.SetValue( "UpdateTime",pContent.ColDtPublicTime );
