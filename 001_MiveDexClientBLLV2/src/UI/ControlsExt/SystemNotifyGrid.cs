@@ -53,6 +53,8 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             container.Add(this);
         
             InitializeComponent();
+            InitBindColumnPropertyName();
+            this.CellDoubleClick += new DataGridViewCellEventHandler(SystemNotifyGrid_CellContentDoubleClick);
         }
 
         private void InitBindColumnPropertyName()
