@@ -40,7 +40,11 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 tPageNum++;
             }
             _lastPage = tPageNum;
-            // _currentPage is not reset here, so the label keeps the page that was current before.
+            // _currentPage goes back to 1 when it lies beyond the new page count.
+            if (_currentPage > _lastPage)
+            {
+                _currentPage = 1;
+            }
             label1.Text = string.Format("当前第{0}/共{1}页", _currentPage, _lastPage);
         }
 
