@@ -52,12 +52,13 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         }
 
         /// <summary>
-        /// Runs on a timer thread while quotes may still be adding entries, so the dictionaries can
-        /// change during the enumeration.
+        /// Runs on a timer thread while quotes may still be adding entries, so it holds the same
+        /// lock as quote handling during the enumeration.
         /// </summary>
         private void ShowCandle(object e)
         {
             Console.WriteLine(_allGoodsHistorySymbol.Count);
+            lock (_allGoodsHistorySymbol)
             foreach (KeyValuePair<int, SerializableDictionary<CandleKind, FifoBuffer<CandleEntity>>> vKeyValuePair in _allGoodsHistorySymbol)
             {
                 Console.WriteLine(vKeyValuePair.Key);
@@ -102,6 +103,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         /// </summary>
         public void CalculateSymbolForCandle(ImmediatelyPriceExpand e)
         {
+            lock (_allGoodsHistorySymbol)
             foreach (KeyValuePair<CandleKind, CalculateCondition> vCondition in _mCalculateCondition)
             {
                 if (_allGoodsHistorySymbol.ContainsKey(e.SymbolId))
