@@ -186,6 +186,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
     {
         public override DateTime CalculateDateTime(DateTime e)
         {
+            DateTime quoteTime = e;
             // DayOfWeek "d" gives 0 for Sunday, so Monday stays put and Tuesday to Saturday move
             // back to Monday; Sunday moves forward six days to the next Monday.
             e =
@@ -199,11 +200,11 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 {
                     // Shifting back by the opening offset first makes quotes before the daily
                     // opening count toward the previous trading day.
-                    dateTime = dateTime.AddMinutes(-1 * OpenCloseTimeHelper.Instance.TimeStamp); //减去开盘时间的偏移量
+                    dateTime = quoteTime.AddMinutes(-1 * OpenCloseTimeHelper.Instance.TimeStamp); //减去开盘时间的偏移量
 
                     // Steps back to Sunday of the week the shifted time falls in, keeps only the
                     // date, then adds the opening offset again. With an opening at 06:00, Monday
-                    // 03:00 becomes Sunday 21:00 and returns the Sunday before last at 06:00.
+                    // 03:00 becomes Sunday 21:00 and returns that Sunday at 06:00.
                     dateTime = DateTime.Parse(dateTime.AddDays(Convert.ToDouble(0 - Convert.ToInt32(dateTime.DayOfWeek)) ).ToShortDateString()).AddMinutes(OpenCloseTimeHelper.Instance.TimeStamp); // 本周的周日，加上开盘时间偏移量
                                        
                 }
@@ -241,11 +242,11 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                     e = e.AddMinutes(-1 * OpenCloseTimeHelper.Instance.TimeStamp); //减去开盘时间的偏移量
 
                     e = new DateTime(e.Year, e.Month, e.Day, 0, 0, 0, 0).AddMinutes(OpenCloseTimeHelper.Instance.TimeStamp); // 当天的开始，加上开盘时间偏移量
+                    return base.CalculateDateTime(e);
                 }
             }
-            // Without a login config or an opening time the time is returned as it came in, not
-            // cut to midnight.
-            return base.CalculateDateTime(e);
+            // Without a login config or an opening time the day starts at midnight.
+            return base.CalculateDateTime(new DateTime(e.Year, e.Month, e.Day, 0, 0, 0, 0));
         }
 
         public override string SaveOrUpdateCondition(CandleEntity e)
@@ -274,10 +275,11 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                     // belongs to the previous month.
                     e = e.AddMinutes(-1 * OpenCloseTimeHelper.Instance.TimeStamp); //减去开盘时间的偏移量
                     e = new DateTime(e.Year, e.Month, 1, 0, 0, 0, 0).AddMinutes(OpenCloseTimeHelper.Instance.TimeStamp); // 本月的1号，加上开盘时间偏移量
+                    return base.CalculateDateTime(e);
                 }
             }
-         // Without a login config or an opening time the time is not cut to the month at all.
-         return base.CalculateDateTime(e);
+         // Without a login config or an opening time the month starts at midnight on the 1st.
+         return base.CalculateDateTime(new DateTime(e.Year, e.Month, 1, 0, 0, 0, 0));
         }
 
         public override string SaveOrUpdateCondition(CandleEntity e)
