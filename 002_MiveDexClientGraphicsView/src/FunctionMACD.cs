@@ -123,7 +123,7 @@ namespace MiveDex.ClientGraphicsView
             this.volumne.LinePen.Color = (Color)this.Settings["MACDColor"];
 
             double macd = 0.0;
-            for (int i = 0; i < this.SourceCandle.Count; i++)
+            for (int i = 0; i < this.Count; i++)
             {
                 macd = 1 * (this[i].Y - this.mDEALine[i].Y);
                 this.volumne.Add(macd);
@@ -154,7 +154,7 @@ namespace MiveDex.ClientGraphicsView
 
                 for (int i = (int)this.GetHorizAxis.Minimum; i < (int)this.GetHorizAxis.Maximum; i++)
                 {
-                    if ((i >= 0) && (i <= this.Count))
+                    if ((i >= 0) && (i < this.Count))
                     {
                         SeriesXYPoint p = this[i];
 

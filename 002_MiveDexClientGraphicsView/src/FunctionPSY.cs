@@ -118,7 +118,7 @@ namespace MiveDex.ClientGraphicsView
                 // back by period to get series indices.
                 for (int i = (int)this.GetHorizAxis.Minimum - period; i <= (int)this.GetHorizAxis.Maximum - period; i++)
                 {
-                    if ((i >= 0) && (i <= this.Count))
+                    if ((i >= 0) && (i < this.Count))
                     {
                         SeriesXYPoint p = this[i];
                         if (p == null) throw new ArgumentNullException("point");
