@@ -120,6 +120,7 @@ namespace MiveDex.UniversalEntityV2.NModel
                 {
                     m_averagePrice = value;
                     OnPropertyChanged(this, new PropertyChangedEventArgs("AveragePrice"));
+                    OnPropertyChanged(this, new PropertyChangedEventArgs("Money"));
                 }
             }
         }
