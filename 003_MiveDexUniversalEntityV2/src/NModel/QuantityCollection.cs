@@ -45,16 +45,15 @@ namespace MiveDex.UniversalEntityV2.NModel
         }
 
         /// <summary>
-        /// Returns 0 only when obj is a QuantityCollection with a larger Quantity. Everything else,
-        /// including null, a different type or an equal quantity, gives 1. It never returns a
-        /// negative value.
+        /// Orders by Quantity when obj is a QuantityCollection. Everything else,
+        /// including null or a different type, gives 1.
         /// </summary>
         public int CompareTo(object obj)
         {
             QuantityCollection model = obj as QuantityCollection;
-            if (model != null && model.Quantity > this.Quantity)
+            if (model != null)
             {
-                return 0;
+                return this.Quantity.CompareTo(model.Quantity);
             }
             else
             {
