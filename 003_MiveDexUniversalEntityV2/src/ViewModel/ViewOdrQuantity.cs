@@ -57,11 +57,11 @@ namespace MiveDex.UniversalEntityV2.ViewModel
         {
             // A null argument or one of another type gives 0.
             var c = obj as ViewOdrQuantity;
-            // This returns 1 only when the other item's Quantity is larger. Every other case,
-            // including equal values, gives 0, and it never returns a negative value.
-            if (c != null && c.Quantity > Quantity)
+            // This orders by Quantity, larger first: positive when the other item's Quantity is larger,
+            // negative when it is smaller, and 0 when the values are equal.
+            if (c != null)
             {
-                return 1;
+                return c.Quantity.CompareTo(Quantity);
             }
 
             return 0;
