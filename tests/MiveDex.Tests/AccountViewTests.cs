@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MiveDex.ClientBLLV2.UI;
 using MiveDex.ClientBLLV2.UI.ControlsExt;
@@ -54,7 +55,13 @@ namespace MiveDex.Tests
                 var rows = Find<DataGridView>(report, "dataGridView1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow);
                 Pump(() => rows.Count() == 20);
                 Assert.All(rows, r => Assert.Equal("入金", r.Cells["类型"].Value));
-                Assert.Equal("当前第1/共2页", Find<Control>(report, "userPage1").Controls["label1"].Text);
+                var pager = Find<Control>(report, "userPage1");
+                Assert.Equal("当前第1/共2页", pager.Controls["label1"].Text);
+
+                // Once the query button is free again, choosing the report once more keeps the pager usable.
+                Pump(() => Find<Button>(report, "button1").Enabled);
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(type, new object[] { EventArgs.Empty });
+                Assert.True(pager.Enabled);
                 report.Close();
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MiveDex.ClientBLLV2.UI.ControlsExt;
 using MiveDex.ClientGraphicsView;
@@ -82,6 +83,23 @@ namespace MiveDex.Tests
             host.SwitchCandleHandler(CandleKind.M15);
             host.AddHistory(new List<CandleEntityNet> { new CandleEntityNet { O = 1, H = 1, L = 1, C = 1, T = Start, S = 7 } });
             Assert.Equal("09:00", host.Controls.OfType<ChartEx>().Single().MCandle.Labels.Single());
+        }
+
+        [Fact]
+        public void ZoomedOutDragAndZeroMacdPeriodLeaveTheChartWorking()
+        {
+            var host = HostWithHistory(CandleKind.M1, 10, 11, 12, 13, 14, 15);
+            var chart = host.Controls.OfType<ChartEx>().Single();
+            chart.ZoomOut();
+            var press = new MouseEventArgs(MouseButtons.Left, 1, 200, 50, 0);
+            foreach (var raise in new[] { "OnMouseDown", "OnMouseMove" })
+            {
+                typeof(Control).GetMethod(raise, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(chart, new object[] { press });
+            }
+
+            // A long period of 0 leaves DIFF empty, and MACD must then stay empty too.
+            host.GetNewLineProperty(FunctionStyle.MACD, new Dictionary<string, object> { { "LowerPeriod", 0 } });
+            Assert.Equal(0, chart.Functions[FunctionStyle.MACD].Series.Sum(s => s.Count));
         }
 
         [Fact]
