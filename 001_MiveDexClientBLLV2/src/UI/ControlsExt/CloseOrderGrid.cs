@@ -295,17 +295,17 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             // Only entries that are Odr_CloseOrder are kept from the cache; other types under this
             // key are dropped. Nothing is bound when none remain.
             IList<IPlatformBase> iplatform = ClientCacheEx.Instance.Get("_CloseOrder");  //平仓单
-            IList<Odr_CloseOrder> carrayPrices = new List<Odr_CloseOrder>();
+            IList<Odr_CloseOrder> closeOrders = new List<Odr_CloseOrder>();
             if (iplatform != null)
             {
                 foreach (IPlatformBase i in iplatform)
                 {
                     var j = i as Odr_CloseOrder;
-                    if (j != null) carrayPrices.Add(j);
+                    if (j != null) closeOrders.Add(j);
                 }
                 // Bind clears only the grid rows, so calling this again adds every cached order to
                 // the list a second time.
-                if (carrayPrices.Count > 0) Bind(carrayPrices);
+                if (closeOrders.Count > 0) Bind(closeOrders);
 
             }
         }
