@@ -201,9 +201,9 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
           /// <summary>
         /// 检查订单是否已经添加到表格中
         /// </summary>
-        /// <param name="pLimitOdrGuids"></param>
+        /// <param name="pCloseOdrGuid"></param>
         /// <returns></returns>
-        private bool CheckCloseOdr(string pLimitOdrGuids)
+        private bool CheckCloseOdr(string pCloseOdrGuid)
         {
             bool bHasRecord = false;
             var mCurrency = (CurrencyManager)BindingContext[_mSource];
@@ -211,7 +211,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             {
                 foreach (var i in mCurrency.List)
                 {
-                    if (String.Compare(((Odr_CloseOrder)i).Col_Nva_CloseOrderGUID, pLimitOdrGuids, false) == 0)
+                    if (String.Compare(((Odr_CloseOrder)i).Col_Nva_CloseOrderGUID, pCloseOdrGuid, false) == 0)
                     {
                         bHasRecord = true;
                         break;
