@@ -175,7 +175,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                              j.Col_Int_TypeOFTrade = i.Col_Int_TypeOFTrade;
                              // Only a Col_Int_TypeOFTrade of 1 shows as buy; every other value, 0
                              // included, shows as sell.
-                             var strTypeName = i.Col_Int_TypeOFTrade == 1 ? "买入" : "卖出";
+                             var strTypeName = i.Col_Int_TypeOFTrade == (int)OrderTradeType.Bid ? "买入" : "卖出";
                              j.Col_Nva_TypeOFTradeName = strTypeName;
                              j.Col_Nva_UserGUID = i.Col_Nva_UserGUID;
 
@@ -268,7 +268,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             j.Col_Flo_ProfitAndLoss = i.Col_Flo_ProfitAndLoss;
                             j.Col_Int_Quantity = i.Col_Int_Quantity;
                             j.Col_Int_TypeOFTrade = i.Col_Int_TypeOFTrade;
-                            var strTypeName = i.Col_Int_TypeOFTrade == 1 ? "买入" : "卖出";
+                            var strTypeName = i.Col_Int_TypeOFTrade == (int)OrderTradeType.Bid ? "买入" : "卖出";
                             j.Col_Nva_TypeOFTradeName = strTypeName;
                             j.Col_Nva_UserGUID = i.Col_Nva_UserGUID;
 
