@@ -182,7 +182,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     if (index >= 0) _mSource.RemoveAt(index);
                     continue;
                 }
-                order.Col_Nva_TypeOFTradeName = order.Col_Int_TypeOFTrade == 1 ? "买入" : "卖出";
+                order.Col_Nva_TypeOFTradeName = order.Col_Int_TypeOFTrade == (int)OrderTradeType.Bid ? "买入" : "卖出";
                 if (index >= 0) _mSource[index] = order;
                 else _mSource.Add(order);
             }
