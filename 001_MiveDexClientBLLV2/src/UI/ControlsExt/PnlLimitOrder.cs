@@ -188,19 +188,19 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                    // Ask directions write trade type -1 and Bid directions write 1.
                    case LimitOrdSelectDirection.StopLossAsk:
                        _limitOrder.StopLossAndProfitType = 4;
-                       _limitOrder.LoTypeOfTrade =-1;
+                       _limitOrder.LoTypeOfTrade = (int)OrderTradeType.Ask;
                        break;
                    case LimitOrdSelectDirection.StopLossBid:
                        _limitOrder.StopLossAndProfitType = 3;
-                       _limitOrder.LoTypeOfTrade = 1;
+                       _limitOrder.LoTypeOfTrade = (int)OrderTradeType.Bid;
                        break;
                    case LimitOrdSelectDirection.StopProfitAsk:
                        _limitOrder.StopLossAndProfitType = 2;
-                       _limitOrder.LoTypeOfTrade = -1;
+                       _limitOrder.LoTypeOfTrade = (int)OrderTradeType.Ask;
                        break;
                    case LimitOrdSelectDirection.StopProfitBid:
                        _limitOrder.StopLossAndProfitType = 1;
-                       _limitOrder.LoTypeOfTrade = 1;
+                       _limitOrder.LoTypeOfTrade = (int)OrderTradeType.Bid;
                        break;
                } 
             }
