@@ -138,7 +138,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 // the enum's default.
                 if (_limitOrder != null)
                 {
-                    if (_limitOrder.Col_Int_TypeOFTrade == 1)
+                    if (_limitOrder.Col_Int_TypeOFTrade == (int)OrderTradeType.Bid)
                     {
                         // Assigning DataSource raises SelectedIndexChanged, but that handler
                         // ignores changes while the combo has no focus. That is why the direction
@@ -147,7 +147,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         _currentLimitOrdSelectDirection = LimitOrdSelectDirection.StopLossBid;
                         ChangeLimitStopLossOrProfitPriceFix(1);
                     }
-                    if (_limitOrder.Col_Int_TypeOFTrade == -1)
+                    if (_limitOrder.Col_Int_TypeOFTrade == (int)OrderTradeType.Ask)
                     {
                         cbxStopProfitOrLossType.DataSource = bidList;
                         _currentLimitOrdSelectDirection = LimitOrdSelectDirection.StopProfitAsk;
@@ -293,7 +293,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             {
                 if (pCommodityInfo != null && _limitOrder != null)
                 {
-                    if (_limitOrder.Col_Int_TypeOFTrade == 1) //买入。
+                    if (_limitOrder.Col_Int_TypeOFTrade == (int)OrderTradeType.Bid) //买入。
                     {
                         // Buy defaults start from limit minus commodity spread. Example: limit
                         // 100.00, spread 0.50, profit distance 2.00, loss distance 1.50 give
@@ -311,7 +311,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         textBoxZS.Text = string.Format("{0:0.00}", _modifyLossPrice);
                         textBoxZY.Text = string.Format("{0:0.00}", _modifyProfitPrice);
                     }
-                    if (_limitOrder.Col_Int_TypeOFTrade == -1)
+                    if (_limitOrder.Col_Int_TypeOFTrade == (int)OrderTradeType.Ask)
                     {
                         // Sell defaults start from limit plus spread. With the same numbers,
                         // profit is 98.50 and loss is 102.00.
@@ -417,7 +417,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     // than 1 and -1 pass.
                     switch (_limitOrder.Col_Int_TypeOFTrade)
                     {
-                        case 1:
+                        case (int)OrderTradeType.Bid:
                             // Buy: stop loss must not exceed limit - spread - loss distance. Stop
                             // profit must not fall below limit - spread + profit distance.
                             if (_limitOrder.Col_Flo_StopLossPrice > 0 &&
@@ -437,7 +437,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                 returnflag = false;
                             }
                             break;
-                        case -1:
+                        case (int)OrderTradeType.Ask:
                             // Sell: stop loss must not fall below limit + spread + loss distance.
                             // Stop profit must not exceed limit + spread - profit distance.
                             if (_limitOrder.Col_Flo_StopLossPrice > 0 &&
@@ -542,22 +542,22 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             case LimitOrdSelectDirection.StopLossAsk:
                                 ModifyLimitOrder.Col_Flo_HoldPositionPrice = fixAsk;
                                 ModifyLimitOrder.Col_Int_StopLossAndProfitType = 4;//低位挂空：
-                                ModifyLimitOrder.Col_Int_TypeOFTrade = -1;
+                                ModifyLimitOrder.Col_Int_TypeOFTrade = (int)OrderTradeType.Ask;
                                 break;
                             case LimitOrdSelectDirection.StopLossBid:
                                 ModifyLimitOrder.Col_Flo_HoldPositionPrice = bid;
                                 ModifyLimitOrder.Col_Int_StopLossAndProfitType = 3;//高位挂多：
-                                ModifyLimitOrder.Col_Int_TypeOFTrade = 1;
+                                ModifyLimitOrder.Col_Int_TypeOFTrade = (int)OrderTradeType.Bid;
                                 break;
                             case LimitOrdSelectDirection.StopProfitAsk:
                                 ModifyLimitOrder.Col_Flo_HoldPositionPrice = fixAsk;
                                 ModifyLimitOrder.Col_Int_StopLossAndProfitType = 2;//高位挂空：
-                                ModifyLimitOrder.Col_Int_TypeOFTrade = -1;
+                                ModifyLimitOrder.Col_Int_TypeOFTrade = (int)OrderTradeType.Ask;
                                 break;
                             case LimitOrdSelectDirection.StopProfitBid:
                                 ModifyLimitOrder.Col_Flo_HoldPositionPrice = bid;
                                 ModifyLimitOrder.Col_Int_StopLossAndProfitType = 1;//低位挂多：
-                                ModifyLimitOrder.Col_Int_TypeOFTrade = 1;
+                                ModifyLimitOrder.Col_Int_TypeOFTrade = (int)OrderTradeType.Bid;
                                 break;
                         }
                         TB_CommodityInfo t = GetCommodityInfo(_limitOrder.Col_Nva_CommInfo_CommodityGUID);
