@@ -126,12 +126,12 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             private void InitStopProfitOrLossType()
             {
 
-                List<Items> bidList=new List<Items>();
-                bidList.Add(new Items(LimitOrdSelectDirection.StopLossAsk, "低位挂空"));
-                bidList.Add(new Items(LimitOrdSelectDirection.StopProfitAsk, "高位挂空"));
-                List<Items> askList=new List<Items>();
-                askList.Add(new Items(LimitOrdSelectDirection.StopLossBid, "高位挂多"));
-                askList.Add(new Items(LimitOrdSelectDirection.StopProfitBid, "低位挂多"));
+                List<Items> askDirections=new List<Items>();
+                askDirections.Add(new Items(LimitOrdSelectDirection.StopLossAsk, "低位挂空"));
+                askDirections.Add(new Items(LimitOrdSelectDirection.StopProfitAsk, "高位挂空"));
+                List<Items> bidDirections=new List<Items>();
+                bidDirections.Add(new Items(LimitOrdSelectDirection.StopLossBid, "高位挂多"));
+                bidDirections.Add(new Items(LimitOrdSelectDirection.StopProfitBid, "低位挂多"));
 
                 // Buy orders (1) are offered the Bid directions and sell orders (-1) the Ask
                 // directions. Any other trade type gets no list, and the current direction keeps
@@ -143,13 +143,13 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         // Assigning DataSource raises SelectedIndexChanged, but that handler
                         // ignores changes while the combo has no focus. That is why the direction
                         // is set explicitly here.
-                        cbxStopProfitOrLossType.DataSource = askList;
+                        cbxStopProfitOrLossType.DataSource = bidDirections;
                         _currentLimitOrdSelectDirection = LimitOrdSelectDirection.StopLossBid;
                         ChangeLimitStopLossOrProfitPriceFix(1);
                     }
                     if (_limitOrder.Col_Int_TypeOFTrade == (int)OrderTradeType.Ask)
                     {
-                        cbxStopProfitOrLossType.DataSource = bidList;
+                        cbxStopProfitOrLossType.DataSource = askDirections;
                         _currentLimitOrdSelectDirection = LimitOrdSelectDirection.StopProfitAsk;
                         ChangeLimitStopLossOrProfitPriceFix(-1);
                     }
