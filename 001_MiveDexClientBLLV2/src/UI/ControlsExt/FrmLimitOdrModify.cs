@@ -261,22 +261,22 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         decimal bid = SymbolContainer.Instance.GetSymbolByCommInfoGuid(pCommodityInfo.Col_Nva_CommodityGUID).Bid ?? pImmPrice.Ask;
                         decimal ask = pImmPrice.Ask;
                         var limitPriceFix = new decimal();
-                        var spread = pCommodityInfo.Col_Flo_LimitDistance;
+                        var limitDistance = pCommodityInfo.Col_Flo_LimitDistance;
                         // textBox1 shows the bound the new limit price is compared with on save.
                         // An unmatched direction leaves it at 0.00.
                         switch (_currentLimitOrdSelectDirection)
                         {
                             case LimitOrdSelectDirection.StopLossAsk:
-                                limitPriceFix = ask - spread;
+                                limitPriceFix = ask - limitDistance;
                                 break;
                             case LimitOrdSelectDirection.StopLossBid:
-                                limitPriceFix = bid + spread;
+                                limitPriceFix = bid + limitDistance;
                                 break;
                             case LimitOrdSelectDirection.StopProfitAsk:
-                                limitPriceFix = ask + spread;
+                                limitPriceFix = ask + limitDistance;
                                 break;
                             case LimitOrdSelectDirection.StopProfitBid:
-                                limitPriceFix = bid - spread;
+                                limitPriceFix = bid - limitDistance;
                                 break;
                         }
                         textBox1.Text = string.Format("{0:0.00}",limitPriceFix);
@@ -563,7 +563,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         TB_CommodityInfo t = GetCommodityInfo(_limitOrder.Col_Nva_CommInfo_CommodityGUID);
                         if (t != null)
                         {
-                            decimal spread = t.Col_Flo_LimitDistance;
+                            decimal limitDistance = t.Col_Flo_LimitDistance;
                             decimal fixPrice;
                             // Each case requires the new limit price to lie on the side of the
                             // bound that labelCondition shows, bound included. Example: ask
@@ -573,7 +573,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             switch (_currentLimitOrdSelectDirection)
                             {
                                     case LimitOrdSelectDirection.StopLossAsk:
-                                        fixPrice = fixAsk - spread;
+                                        fixPrice = fixAsk - limitDistance;
                                         if (fixPrice < ModifyLimitOrder.Col_Flo_LimitPrice)
                                         {
                                             MessageBox.Show("新委托单类型“止损卖出”价格必须要大于系统委托价格。", "提示", MessageBoxButtons.OK,
@@ -582,7 +582,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                         }
                                         break;
                                     case LimitOrdSelectDirection.StopLossBid:
-                                        fixPrice = bid + spread;
+                                        fixPrice = bid + limitDistance;
                                         if (ModifyLimitOrder.Col_Flo_LimitPrice < fixPrice)
                                         {
                                             MessageBox.Show("新委托单类型“止损买入”价格必须要大于系统的委托价格。", "提示", MessageBoxButtons.OK,
@@ -591,7 +591,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                         }
                                         break;
                                     case LimitOrdSelectDirection.StopProfitAsk:
-                                        fixPrice = fixAsk + spread;
+                                        fixPrice = fixAsk + limitDistance;
                                         if (ModifyLimitOrder.Col_Flo_LimitPrice < fixPrice)
                                         {
                                             MessageBox.Show("新委托单类型“止盈卖出”价格必须要大于系统委托价格。", "提示", MessageBoxButtons.OK,
@@ -600,7 +600,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                         }
                                         break;
                                     case LimitOrdSelectDirection.StopProfitBid:
-                                        fixPrice = bid - spread;
+                                        fixPrice = bid - limitDistance;
                                         if (fixPrice < ModifyLimitOrder.Col_Flo_LimitPrice)
                                         {
                                             MessageBox.Show("新委托单类型“止盈买入”价格必须要大于系统委托价格。", "提示", MessageBoxButtons.OK,
