@@ -558,15 +558,15 @@ popupNotifier1.Popup();
                                               }));
         }
 
-        private void CloseOrderNotify(IList<IIPlatformEntity> pPosOrderList, DataAction pAction)
+        private void CloseOrderNotify(IList<IIPlatformEntity> pCloseOrderList, DataAction pAction)
         {
-            Odr_CloseOrder[] positions = ObjectConvertor.ToList<Odr_CloseOrder, Odr_CloseOrder>(pPosOrderList).ToArray();
-            if (positions.Length > 0)
+            Odr_CloseOrder[] closeOrders = ObjectConvertor.ToList<Odr_CloseOrder, Odr_CloseOrder>(pCloseOrderList).ToArray();
+            if (closeOrders.Length > 0)
             {
                 var ps = new List<IPlatformBase>();
-                foreach (var position in positions)
+                foreach (var closeOrder in closeOrders)
                 {
-                    ps.Add(position);
+                    ps.Add(closeOrder);
                 }
                 _mCloseOrderGrid.UpdatePlatformData(ps, pAction);
             }
