@@ -638,9 +638,9 @@ popupNotifier1.Popup();
                     // A forced refresh pushes each order kind to its grid as Update. An order kind
                     // that is null is left untouched.
                     var ps = new List<IPlatformBase>();
-                    foreach (var limitOrder in message.CloseOrder)
+                    foreach (var closeOrder in message.CloseOrder)
                     {
-                        ps.Add(limitOrder);
+                        ps.Add(closeOrder);
                     }
                     _mCloseOrderGrid.UpdatePlatformData(ps, DataAction.UpDate);
                 }
