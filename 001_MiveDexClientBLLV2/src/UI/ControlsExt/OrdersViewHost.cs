@@ -461,10 +461,10 @@ popupNotifier1.Popup();
         {
             // Only the first entity is used. ProxyMessageData guarantees at least one. The second
             // caller, ClientUtilityEntityNetTranNotify, passes exactly one.
-            TB_AccountInfo accessInfo = pAccountInfo[0] as TB_AccountInfo;
-            if (accessInfo != null)
+            TB_AccountInfo accountInfo = pAccountInfo[0] as TB_AccountInfo;
+            if (accountInfo != null)
             {
-                if (!string.IsNullOrEmpty(accessInfo.Col_Nva_UserInfo_UserGUID))
+                if (!string.IsNullOrEmpty(accountInfo.Col_Nva_UserInfo_UserGUID))
                 {
                     // Only the three money entries are sent. The user ID and name from the initial
                     // load are not part of this update.
@@ -472,10 +472,10 @@ popupNotifier1.Popup();
                     // The position grid gets the new amount first, for its floating-profit
                     // calculation. Then the money values are queued for the status bar and account
                     // panel.
-                    _mPosOrderGrid.CalculateFloatingProfitForAvailableUseMoney(accessInfo.Col_Dec_AmountOfMoney);
-                    dr.Add(OrderInfoExpUiTypes.FrozenCapital, accessInfo.Col_Dec_FrozenCapital);
-                    dr.Add(OrderInfoExpUiTypes.AmountOfMoney, accessInfo.Col_Dec_AmountOfMoney);
-                    dr.Add(OrderInfoExpUiTypes.OccupiedCapital, accessInfo.Col_Dec_OccupiedCapital);
+                    _mPosOrderGrid.CalculateFloatingProfitForAvailableUseMoney(accountInfo.Col_Dec_AmountOfMoney);
+                    dr.Add(OrderInfoExpUiTypes.FrozenCapital, accountInfo.Col_Dec_FrozenCapital);
+                    dr.Add(OrderInfoExpUiTypes.AmountOfMoney, accountInfo.Col_Dec_AmountOfMoney);
+                    dr.Add(OrderInfoExpUiTypes.OccupiedCapital, accountInfo.Col_Dec_OccupiedCapital);
 
                     NoticeUiRefresh(dr);
                 }
