@@ -663,10 +663,10 @@ namespace MiveDex.ClientBLLV2.UI
                         // Sending waits for the per-direction policy delay, which is 0 seconds
                         // when no policy is set. The confirm box is locked first so the inputs
                         // stay disabled through the wait.
-                        using (WaitableTimer satopt = new WaitableTimer(true, TimeSpan.FromSeconds(delayOpenAskOrBidPosSecond)))
+                        using (WaitableTimer delayTimer = new WaitableTimer(true, TimeSpan.FromSeconds(delayOpenAskOrBidPosSecond)))
                         {
                             checkBoxConfirm.Enabled = false;
-                            satopt.WaitOne();
+                            delayTimer.WaitOne();
                         }
 
                         // The send is tried at most twice. The error shows and the button comes
