@@ -105,7 +105,7 @@ namespace MiveDex.ClientBLLV2.UI
                 {
                     // Only commodities flagged tradable (1) are listed, and null conversions are
                     // skipped.
-                    if (commodityInfo.Col_Int_IsTrade == 1)
+                    if (commodityInfo.Col_Int_IsTrade == (int)IsTrade.TradeAllow)
                     {
                         TB_CommodityInfo tbCommodityInfo = ObjectConvertor.ToObject<TB_CommodityInfo, TB_CommodityInfo>(commodityInfo);
                         if (tbCommodityInfo != null)
