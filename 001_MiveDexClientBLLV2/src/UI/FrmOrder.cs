@@ -228,11 +228,10 @@ namespace MiveDex.ClientBLLV2.UI
                     var tmp = comInfo as TB_CommodityInfo;
                     if (tmp != null)
                     {
-                        TB_CommodityInfo infoTmp = tmp;
                         // The name match is case-sensitive and uses the current culture. Setting
                         // SelectedItem fires the change handler, which re-matches _mItem by
                         // GoodsId.
-                        if (string.Compare(infoTmp.Col_Nva_CommodityName, _mItem.ProductNameText, false, System.Globalization.CultureInfo.CurrentCulture) == 0)
+                        if (string.Compare(tmp.Col_Nva_CommodityName, _mItem.ProductNameText, false, System.Globalization.CultureInfo.CurrentCulture) == 0)
                         {
                             comboBoxCommodity.SelectedItem = comInfo;
                             _commodityInfo = (TB_CommodityInfo)comInfo;
