@@ -234,7 +234,7 @@ namespace MiveDex.ClientBLLV2.UI
                         if (string.Compare(tmp.Col_Nva_CommodityName, _mItem.ProductNameText, false, System.Globalization.CultureInfo.CurrentCulture) == 0)
                         {
                             comboBoxCommodity.SelectedItem = comInfo;
-                            _commodityInfo = (TB_CommodityInfo)comInfo;
+                            _commodityInfo = tmp;
                             this.Text = _commodityInfo.Col_Nva_CommodityName;
                             break;
                         }
