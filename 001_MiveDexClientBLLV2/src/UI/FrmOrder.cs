@@ -377,12 +377,12 @@ namespace MiveDex.ClientBLLV2.UI
             switch (selecIndex)
             {
                 case 1:
-                    _mIsLimitOrderOrPosOrder = 1;
+                    _mIsLimitOrderOrPosOrder = (int)OrderType.Postion;
                     groupBox2.Controls.Clear();
                     groupBox2.Controls.Add(this._mPnlNormalOrder);
                     break;
                 case 2:
-                    _mIsLimitOrderOrPosOrder = 2;
+                    _mIsLimitOrderOrPosOrder = (int)OrderType.Limit;
                     groupBox2.Controls.Clear();
                     groupBox2.Controls.Add(this._mPnlLimitOrder);
                     break;
@@ -786,7 +786,7 @@ namespace MiveDex.ClientBLLV2.UI
             {
                 // Only mode 1 sends a market order; every other value, including 0, goes to the
                 // limit path.
-                if (_mIsLimitOrderOrPosOrder == 1)
+                if (_mIsLimitOrderOrPosOrder == (int)OrderType.Postion)
                 {
                     SavePosOrder(tmpComInfo);
                 }
