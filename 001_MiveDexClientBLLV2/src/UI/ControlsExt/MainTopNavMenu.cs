@@ -26,8 +26,8 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             // With no client config for the current login, the user is told the login state has
             // changed and the application is asked to exit. Exit only posts the shutdown, so the
             // constructor still runs on and the dictionary is still created.
-            var uloigncf = ULogin.Instance.CurrentLoginUserClientConfig();
-            if (uloigncf == null)
+            var loginConfig = ULogin.Instance.CurrentLoginUserClientConfig();
+            if (loginConfig == null)
             {
                 MessageBox.Show("登录状态已改，请退出在试。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 Application.ExitThread();
