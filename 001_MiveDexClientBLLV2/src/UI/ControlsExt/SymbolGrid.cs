@@ -184,8 +184,8 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             // The market buy menu item opens the order form with
                             // SelectDirection.Bid. The sell item below uses Ask.
                             var frmBidOrder = new FrmOrder(vItem, _mImmPrice, SelectDirection.Bid, OrderType.Postion, StockItems);
-                            var ekBid = new Action<ImmediatelyPriceExpand>(frmBidOrder.UpdatePlatformData);
-                            this.NotifyPriceTofrmOrder += ekBid;
+                            var bidOrderPriceHandler = new Action<ImmediatelyPriceExpand>(frmBidOrder.UpdatePlatformData);
+                            this.NotifyPriceTofrmOrder += bidOrderPriceHandler;
                             // The form gets live quotes only while its dialog is open. The handler
                             // is removed once ShowDialog returns, whatever the result.
                             var showResult = frmBidOrder.ShowDialog();
@@ -193,35 +193,35 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                             {
                                 if (NotifyPriceTofrmOrder != null)
                                 {
-                                    this.NotifyPriceTofrmOrder -= ekBid;
+                                    this.NotifyPriceTofrmOrder -= bidOrderPriceHandler;
                                 }
                             }
                             else
                             {
                                 if (NotifyPriceTofrmOrder != null)
                                 {
-                                    this.NotifyPriceTofrmOrder -= ekBid;
+                                    this.NotifyPriceTofrmOrder -= bidOrderPriceHandler;
                                 }
                             }
                             break;
                         case "_iAskItem":
                             var frmAskOrder = new FrmOrder(vItem, _mImmPrice, SelectDirection.Ask, OrderType.Postion, StockItems);
 
-                            var ekAsk = new Action<ImmediatelyPriceExpand>(frmAskOrder.UpdatePlatformData);
-                            this.NotifyPriceTofrmOrder += ekAsk;
+                            var askOrderPriceHandler = new Action<ImmediatelyPriceExpand>(frmAskOrder.UpdatePlatformData);
+                            this.NotifyPriceTofrmOrder += askOrderPriceHandler;
                             var showResult1 = frmAskOrder.ShowDialog();
                             if (showResult1 != DialogResult.None)
                             {
                                 if (NotifyPriceTofrmOrder != null)
                                 {
-                                    this.NotifyPriceTofrmOrder -= ekAsk;
+                                    this.NotifyPriceTofrmOrder -= askOrderPriceHandler;
                                 }
                             }
                             else
                             {
                                 if (NotifyPriceTofrmOrder != null)
                                 {
-                                    this.NotifyPriceTofrmOrder -= ekAsk;
+                                    this.NotifyPriceTofrmOrder -= askOrderPriceHandler;
                                 }
                             }
                             break;
@@ -401,21 +401,21 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 }
                 viewStockItem = Rows[rowIndex].DataBoundItem as ViewStockItem;
                 var frmOrder = new FrmOrder(viewStockItem, _mImmPrice, orderDirection, orderType, StockItems);
-                var ek = new Action<ImmediatelyPriceExpand>(frmOrder.UpdatePlatformData);
-                this.NotifyPriceTofrmOrder += ek;
+                var orderPriceHandler = new Action<ImmediatelyPriceExpand>(frmOrder.UpdatePlatformData);
+                this.NotifyPriceTofrmOrder += orderPriceHandler;
                 var showResult = frmOrder.ShowDialog();
                 if (showResult != DialogResult.None)
                 {
                     if (NotifyPriceTofrmOrder != null)
                     {
-                        this.NotifyPriceTofrmOrder -= ek;
+                        this.NotifyPriceTofrmOrder -= orderPriceHandler;
                     }
                 }
                 else
                 {
                     if (NotifyPriceTofrmOrder != null)
                     {
-                        this.NotifyPriceTofrmOrder -= ek;
+                        this.NotifyPriceTofrmOrder -= orderPriceHandler;
                     }
                 }
             }
