@@ -447,7 +447,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         if (gk == null)
                             gk = delegate
                             {
-                                NewMethod(filterList, item1.TablesTypes);
+                                ShowCandleHistory(filterList, item1.TablesTypes);
                             };
                         BeginInvoke(gk);
                     }
@@ -455,7 +455,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             }
         }
 
-        private void NewMethod(IList<CandleEntityNet> filterList, TsNetDataTablesType type)
+        private void ShowCandleHistory(IList<CandleEntityNet> filterList, TsNetDataTablesType type)
         {
             if (filterList == null || filterList.Count == 0) { return; }
             TeeChartHostV2 teeChartHost = null;
