@@ -435,7 +435,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 MessagePackage item1 = item;
                 if (item1.Values != null && item1.Values.Count > 0)
                 {
-                    MethodInvoker gk = null;
+                    MethodInvoker showHistory = null;
                     IList<CandleEntityNet> candles = ObjectConvertor.ToList<CandleEntityNet, CandleEntityNet>(item1.Values).ToArray();
                     IList<CandleEntityNet> filterList = new List<CandleEntityNet>();
                     foreach (var g in candles)
@@ -444,12 +444,12 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     }
                     if (filterList.Count > 0)
                     {
-                        if (gk == null)
-                            gk = delegate
+                        if (showHistory == null)
+                            showHistory = delegate
                             {
                                 ShowCandleHistory(filterList, item1.TablesTypes);
                             };
-                        BeginInvoke(gk);
+                        BeginInvoke(showHistory);
                     }
                 }
             }
