@@ -348,9 +348,9 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
         private void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            var ad = e.Argument as IEnumerable<MessagePackage>;
-            if (ad != null)
-                SymbolHistoryExpand(ad);
+            var packages = e.Argument as IEnumerable<MessagePackage>;
+            if (packages != null)
+                SymbolHistoryExpand(packages);
         }
 
         /// <summary>
