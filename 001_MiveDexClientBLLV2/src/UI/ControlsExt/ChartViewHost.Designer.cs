@@ -260,10 +260,10 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         var mList = new List<CandleEntityNet>();
                         foreach (var item in tempList)
                         {
-                            var mUpCommityView = item as CandleEntityNet;
-                            if (mUpCommityView != null)
+                            var candle = item as CandleEntityNet;
+                            if (candle != null)
                             {
-                                mList.Add(mUpCommityView);
+                                mList.Add(candle);
                             }
                         }
                         SymbolHistoryExpand(mList, CandleKind.Mn);
