@@ -31,31 +31,31 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         {
             add
             {
-                Action<int> action2;
-                Action<int> o = _selectPosOrderChangeHandle;
+                Action<int> previous;
+                Action<int> current = _selectPosOrderChangeHandle;
                 do
                 {
-                    action2 = o;
-                    Action<int> action3 = (Action<int>)Delegate.Combine(action2, value);
+                    previous = current;
+                    Action<int> updated = (Action<int>)Delegate.Combine(previous, value);
                     // Lock-free subscribe: retries until no other thread swapped the delegate
                     // between the read and the exchange, so concurrent adds are not lost.
-                    o = System.Threading.Interlocked.CompareExchange<Action<int>>(ref _selectPosOrderChangeHandle, action3, action2);
+                    current = System.Threading.Interlocked.CompareExchange<Action<int>>(ref _selectPosOrderChangeHandle, updated, previous);
                 }
-                while ((object)o != (object)action2);
+                while ((object)current != (object)previous);
             }
             remove
             {
-                Action<int> action2;
-                Action<int> o = _selectPosOrderChangeHandle;
+                Action<int> previous;
+                Action<int> current = _selectPosOrderChangeHandle;
                 do
                 {
-                    action2 = o;
-                    Action<int> action3 = (Action<int>)Delegate.Remove(action2, value);
+                    previous = current;
+                    Action<int> updated = (Action<int>)Delegate.Remove(previous, value);
                     // Same retry loop as add; Delegate.Remove builds a new delegate, so a list
                     // already read by a raiser is never changed in place.
-                    o = System.Threading.Interlocked.CompareExchange<Action<int>>(ref _selectPosOrderChangeHandle, action3, action2);
+                    current = System.Threading.Interlocked.CompareExchange<Action<int>>(ref _selectPosOrderChangeHandle, updated, previous);
                 }
-                while ((object)o != (object)action2);
+                while ((object)current != (object)previous);
             }
 
         }
