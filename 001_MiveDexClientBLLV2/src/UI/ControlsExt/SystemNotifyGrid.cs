@@ -15,7 +15,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
         BindingSource _mSource;
         SortableBindingList<Tb_Notice> _mBList;
-        Action<IPlatformBase> bs;
+        Action<IPlatformBase> _mUiCompleteNotify;
 
         #endregion
 
@@ -148,15 +148,15 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             add {   Action<IPlatformBase> newcurrptr;
             // Subscribe without a lock: read the current delegate, combine, and swap it in only if
             // no other thread replaced it in the meantime; otherwise retry with the newer value.
-            Action<IPlatformBase> curInvokePtr; curInvokePtr = bs; do { newcurrptr = curInvokePtr; Action<IPlatformBase> newPtr = (Action <IPlatformBase>)Delegate.Combine(newcurrptr, value);
-            curInvokePtr = System.Threading.Interlocked.CompareExchange<Action<IPlatformBase>>(ref bs, newPtr, newcurrptr); } while (newcurrptr != curInvokePtr); }
+            Action<IPlatformBase> curInvokePtr; curInvokePtr = _mUiCompleteNotify; do { newcurrptr = curInvokePtr; Action<IPlatformBase> newPtr = (Action <IPlatformBase>)Delegate.Combine(newcurrptr, value);
+            curInvokePtr = System.Threading.Interlocked.CompareExchange<Action<IPlatformBase>>(ref _mUiCompleteNotify, newPtr, newcurrptr); } while (newcurrptr != curInvokePtr); }
             remove
             {
                 Action<IPlatformBase> newcurrptr;
             // Same retry loop as add, using Delegate.Remove; removing a handler that was never
             // added leaves the list unchanged.
-            Action<IPlatformBase> curInvokePtr; curInvokePtr = bs; do { newcurrptr = curInvokePtr; Action<IPlatformBase> newPtr = (Action <IPlatformBase>)Delegate.Remove(newcurrptr, value);
-            curInvokePtr = System.Threading.Interlocked.CompareExchange<Action<IPlatformBase>>(ref bs, newPtr, newcurrptr); } while (newcurrptr != curInvokePtr);
+            Action<IPlatformBase> curInvokePtr; curInvokePtr = _mUiCompleteNotify; do { newcurrptr = curInvokePtr; Action<IPlatformBase> newPtr = (Action <IPlatformBase>)Delegate.Remove(newcurrptr, value);
+            curInvokePtr = System.Threading.Interlocked.CompareExchange<Action<IPlatformBase>>(ref _mUiCompleteNotify, newPtr, newcurrptr); } while (newcurrptr != curInvokePtr);
             }
         }
     }
