@@ -417,9 +417,9 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         /// </summary>
         private void ShowPage(int e)
         {
-            // The 20 here should stay equal to MaxPageSize, the page size sent in the request, or
-            // pager pages and server pages would disagree.
-            this.userPage1.UserPageInit(20, e);
+            // MaxPageSize is also the page size sent in the request, so pager pages and server pages
+            // agree.
+            this.userPage1.UserPageInit(MaxPageSize, e);
         }
 
         /// <summary>
