@@ -600,7 +600,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     {
                         netPositionOrderDetail.UserGuid = loginUsr.UserInfo.Col_Nva_UserGUID;
                         // The cell is looked up by its display name, which
-                        // AddCacheAndReplaceColumnName assigns from the UserPositionOrder mapping.
+                        // AddCacheAndReplaceColumnName assigns from the PositionOrderReport mapping.
                         // Renaming "单号" there breaks this lookup.
                         netPositionOrderDetail.PositionOrderNum = row.Cells["单号"].Value.ToString();
                         using (PositionOrderDetailGrid positionOrderDetailGrid = new PositionOrderDetailGrid(netPositionOrderDetail))
@@ -616,7 +616,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                     {
                         netPositionOrderDetail.UserGuid = loginUsr.UserInfo.Col_Nva_UserGUID;
                         // This relies on "平仓单号" being the display name mapped from CloseOrderNum
-                        // in the PositionClose mapping.
+                        // in the CloseOrderReport mapping.
                         netPositionOrderDetail.PositionOrderNum = row.Cells["平仓单号"].Value.ToString();
                         using (PositionOrderDetailGrid positionOrderDetailGrid = new PositionOrderDetailGrid(netPositionOrderDetail))
                         {
