@@ -433,7 +433,7 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             // The cast works because InitReportType binds the combo box to KeyValuePair<Enum,
             // string> items.
             ClientReportRequestType t = (ClientReportRequestType)kv.Key;
-            currentSelectReport = (ClientReportRequestType)kv.Key;
+            currentSelectReport = t;
             // Each report type keeps only its latest result. Switching the combo box shows that
             // cached page without sending a new request, and a type never queried shows nothing
             // new.
