@@ -277,39 +277,34 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                                     {
                                         //客户资金汇总
                                         clientReportBase = ClientReportRequestType.AccountSummaryReport;
-                                        MessagePackageByte messageByte = item;  //这是反序列化
-                                        dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
+                                        dataTable = serializerByProtoBuf.DataTableDeserialize(item.MessageBody);  //这是反序列化
                                         break;
                                     }
                                 case TsNetDataTablesType.ClientReportAccountUseHistoryReport:
                                     {
                                         //子账户资金流水
-                                        MessagePackageByte messageByte = item;
-                                        dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
+                                        dataTable = serializerByProtoBuf.DataTableDeserialize(item.MessageBody);
                                         clientReportBase = ClientReportRequestType.AccountUseHistoryReport;
                                         break;
                                     }
                                 case TsNetDataTablesType.ClientReportCloseOrderReport:
                                     {
                                         //平仓记录
-                                        MessagePackageByte messageByte = item;
-                                        dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
+                                        dataTable = serializerByProtoBuf.DataTableDeserialize(item.MessageBody);
                                         clientReportBase = ClientReportRequestType.CloseOrderReport;
                                         break;
                                     }
                                 case TsNetDataTablesType.ClientReportLimitOrderReport:
                                     {
                                         //挂单
-                                        MessagePackageByte messageByte = item;
-                                        dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
+                                        dataTable = serializerByProtoBuf.DataTableDeserialize(item.MessageBody);
                                         clientReportBase = ClientReportRequestType.LimitOrderReport;
                                         break;
                                     }
                                 case TsNetDataTablesType.ClientReportPositionOrderReport:
                                     {
                                         //持仓订单列表
-                                        MessagePackageByte messageByte = item;
-                                        dataTable = serializerByProtoBuf.DataTableDeserialize(messageByte.MessageBody);
+                                        dataTable = serializerByProtoBuf.DataTableDeserialize(item.MessageBody);
                                         clientReportBase = ClientReportRequestType.PositionOrderReport;
                                         break;
                                     }
