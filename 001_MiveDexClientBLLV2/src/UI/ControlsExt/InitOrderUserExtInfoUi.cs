@@ -125,16 +125,16 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                         // previous floating value stays in use.
                         if (pData[oInfoEType].Value is decimal)
                         {
-                            var dctype = (decimal)pData[oInfoEType].Value;
+                            var floatingProfit = (decimal)pData[oInfoEType].Value;
 
                             // Positive shows red, negative green, exactly zero blue.
-                            _mDyncAccountBalances.ForeColor = dctype > 0 ? Color.Red : Color.Green;
-                            if (dctype == 0)
+                            _mDyncAccountBalances.ForeColor = floatingProfit > 0 ? Color.Red : Color.Green;
+                            if (floatingProfit == 0)
                             {
                                 _mDyncAccountBalances.ForeColor = Color.Blue;
                             }
                             _mDyncAccountBalances.Font = new Font("Verdana", 9F, FontStyle.Bold);
-                            _mClacDyncAccountBalances = dctype;
+                            _mClacDyncAccountBalances = floatingProfit;
                         }
                         break;
                 }
