@@ -204,12 +204,10 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                     var DeliveryOrder = new List<IPlatformBase>();
                     foreach (var ix in e.Items)
                     {
-                        // Variable name is reused from the login history branch; the items are
-                        // delivery orders.
-                        var loginHistory = ix as Odr_DeliveryOrder;
-                        if (loginHistory != null)
+                        var delivery = ix as Odr_DeliveryOrder;
+                        if (delivery != null)
                         {
-                            DeliveryOrder.Add(loginHistory);
+                            DeliveryOrder.Add(delivery);
                         }
                     }
                     ClientCacheEx.Instance.Append("_DeliveryOrder", DeliveryOrder);
