@@ -60,7 +60,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 {
                     vType = vPlatformBase as CandleEntityNet;
                     if (vType != null)
-                        vResult.Add((CandleEntityNet)vPlatformBase);
+                        vResult.Add(vType);
                 }
             }
             return vResult;
