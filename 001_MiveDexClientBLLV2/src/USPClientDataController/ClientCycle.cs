@@ -188,7 +188,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         {
             DateTime quoteTime = e;
             // DayOfWeek "d" gives 0 for Sunday, so Monday stays put and Tuesday to Saturday move
-            // back to Monday; Sunday moves forward six days to the next Monday.
+            // back to Monday; Sunday moves forward one day to the next Monday.
             e =
                 e.AddDays(1 - Convert.ToInt32(e.DayOfWeek.ToString("d"))); // 0 为周日, 1-1=0 则表示礼拜一
             // Without a login config or an opening time, the week starts at Monday midnight.
