@@ -360,7 +360,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         /// <returns></returns>
         public DateTime GetOpenTime(DateTime pQuoteTime, string pOpenTimeShortString)
         {
-            var dtCloseTime = new DateTime(pQuoteTime.Year, pQuoteTime.Month, pQuoteTime.Day, 0, 0, 0);
+            var dtDayStart = new DateTime(pQuoteTime.Year, pQuoteTime.Month, pQuoteTime.Day, 0, 0, 0);
             DateTime outTime;
             if (DateTime.TryParse(pOpenTimeShortString, out outTime))
             {
@@ -373,7 +373,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 return tempOpenTime.AddDays(-1);
             }
             // Text that does not parse gives midnight of the quote's day.
-            return dtCloseTime;
+            return dtDayStart;
         }
 
         /// <summary>
@@ -406,7 +406,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         /// <returns></returns>
         public DateTime GetCloseTime(DateTime pOpenTime, string pCloseTimeShortString)
         {
-            var dtOpenTime = new DateTime(pOpenTime.Year, pOpenTime.Month, pOpenTime.Day, 23, 59, 59);
+            var dtDayEnd = new DateTime(pOpenTime.Year, pOpenTime.Month, pOpenTime.Day, 23, 59, 59);
             DateTime outTime;
             if (DateTime.TryParse(pCloseTimeShortString, out outTime))
             {
@@ -418,7 +418,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 return tempCloseTime.AddDays(1);
             }
             // Text that does not parse gives 23:59:59 on the opening's day.
-            return dtOpenTime;
+            return dtDayEnd;
         }
         public static OpenCloseTimeHelper Instance { get { return UniversalV2.SingletonT<OpenCloseTimeHelper>.Instance; } }
     }
