@@ -334,8 +334,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
             if (DateTime.TryParse(pTime, out time))
             {
                 // Minutes since midnight of the parsed time: "06:30" gives 390.
-                var r = (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
-                return r;              
+                return (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
             }
             // Parse failure gives 0, the same as an opening at midnight.
             return 0;
@@ -348,8 +347,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         public double GetCurrentTimeStamp(DateTime e)
         {          
             DateTime time = e;
-            var r = (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
-            return r;
+            return (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
         }
 
         /// <summary>
