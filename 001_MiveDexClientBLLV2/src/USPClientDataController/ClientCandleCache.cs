@@ -24,7 +24,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         /// </summary>
         private readonly SerializableDictionary<int /*GoodsId*/, SerializableDictionary<CandleKind, FifoBuffer<CandleEntity>>> _allGoodsHistorySymbol;
 
-        private readonly Timer _writeSymbolToDb;
+        private readonly Timer _showCandleTimer;
 
         public ClientCandleCache()
         {
@@ -33,8 +33,8 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
 
             // Prints cache sizes every 10 seconds, first after 10 seconds, on a thread-pool
             // thread.
-            if (_writeSymbolToDb == null)
-                _writeSymbolToDb = new Timer(ShowCandle, null, 10000, 10000);
+            if (_showCandleTimer == null)
+                _showCandleTimer = new Timer(ShowCandle, null, 10000, 10000);
 
             // One period rule per interval; every incoming quote is applied to each of these ten
             // kinds.
