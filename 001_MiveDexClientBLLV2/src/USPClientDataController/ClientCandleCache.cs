@@ -81,8 +81,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         {
             // Returns a copy of the buffer, so callers can hold the list without seeing later
             // quotes; an unknown goods id or kind yields an empty list.
-            var vContainsKey = _allGoodsHistorySymbol.ContainsKey(pGoodsId);
-            if (vContainsKey && _allGoodsHistorySymbol[pGoodsId].ContainsKey(pType))
+            if (_allGoodsHistorySymbol.ContainsKey(pGoodsId) && _allGoodsHistorySymbol[pGoodsId].ContainsKey(pType))
             {
                 var vCandleEntities = _allGoodsHistorySymbol[pGoodsId][pType];
                 if (vCandleEntities.Count > 0)
