@@ -125,10 +125,10 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 Environment.Exit(Environment.ExitCode);
                 return;
             }
-            var streamReader = File.ReadAllText(filePath);
+            var json = File.ReadAllText(filePath);
             // JsonMapper throws on malformed JSON instead of returning null, so only the null case
             // reaches the message below.
-            var platform = LitJson.JsonMapper.ToObject<Platform>(streamReader);
+            var platform = LitJson.JsonMapper.ToObject<Platform>(json);
             if (platform == null)
             {
                 MessageBox.Show(@"配置文件已被人为修改,请重新安装应用程序!", @"温馨提示", MessageBoxButtons.OK,
