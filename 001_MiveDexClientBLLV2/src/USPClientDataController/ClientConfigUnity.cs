@@ -247,8 +247,8 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
             {
                 throw new ArgumentNullException("encoding");
             }
-            // FromTypes builds a serializer for List<T> from the root name the XML serializer uses
-            // for that type.
+            // FromTypes returns one serializer per given type, in order, so index 0 is the one
+            // for T itself (callers pass a List<...> as T).
             var serializer = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
             using (var ms = new MemoryStream(encoding.GetBytes(s)))
             {
