@@ -25,8 +25,7 @@ namespace MiveDex.ClientBLLV2
             string tFile = string.Format("{0}UI\\bank.xml", AppDomain.CurrentDomain.BaseDirectory);
             if (File.Exists(tFile))
             {
-                var t = XmlHelperEx.XmlDeserializeFromFile<List<MenuBank>>(tFile, System.Text.Encoding.UTF8);
-                return t;
+                return XmlHelperEx.XmlDeserializeFromFile<List<MenuBank>>(tFile, System.Text.Encoding.UTF8);
             }
 
             // A missing bank.xml yields null rather than an empty list, so callers must check for
