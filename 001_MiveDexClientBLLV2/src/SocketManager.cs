@@ -328,10 +328,7 @@ namespace MiveDex.ClientBLLV2
             // A new Random per call is seeded from the clock, so calls in quick succession can
             // return the same value.
             Random ro = new Random();
-            float maxNum = max;
-            float minNum = min;
-            float result = minNum + ro.Next((int)(maxNum - minNum) * 10000) / 10000f;
-            return result;
+            return min + ro.Next((int)(max - min) * 10000) / 10000f;
         }
 
         public void MessageSegment(NetClient client, DataSegment e)
