@@ -133,10 +133,10 @@ namespace WinStockAppV2
 
             bool isLoad64bit = Is64BitWindowsOS();
 
-            string directx = isLoad64bit ? "64-bit" : "32-bit";
+            string osBitness = isLoad64bit ? "64-bit" : "32-bit";
             Mlogger.Info("==============================================================================================================");
             Mlogger.Info(String.Format("\t[Version: {0}] Logging started at {1}", v.ToString(), DateTime.Now.ToString()));
-            Mlogger.Info(String.Format("\tOS Version: {0}({1})\tCLR Version: {2}", Environment.OSVersion.ToString(), directx, System.Environment.Version.ToString()));
+            Mlogger.Info(String.Format("\tOS Version: {0}({1})\tCLR Version: {2}", Environment.OSVersion.ToString(), osBitness, System.Environment.Version.ToString()));
             Mlogger.Info(String.Format("\tLanguage: {0}\tUI Language: {1}", System.Threading.Thread.CurrentThread.CurrentCulture.DisplayName, System.Threading.Thread.CurrentThread.CurrentUICulture.DisplayName));
             Mlogger.Info(String.Format("\tUser Domain: {0}\tUsername(Local Session):   {1}", System.Environment.UserDomainName, System.Environment.UserName));
 
