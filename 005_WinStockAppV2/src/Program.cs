@@ -77,7 +77,8 @@ namespace WinStockAppV2
                         }
 
                         // && binds tighter than ||, so the error-message list loads only while
-                        // isLoad is true, but the ui-zhcn.xml language list is always read.
+                        // isLoad is true, and the ui-zhcn.xml language list is read unless that
+                        // load was tried and failed.
                         if (isLoad && !ClientConfigUnity.Instance.InitErrorMessageList() || !ClientConfigUnity.Instance.InitNativeLanguageList("ui-zhcn.xml"))
                         {
                             MessageBoxEx.Show("系统缺少配置文件,请重新安装应用程序!", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
