@@ -503,22 +503,22 @@ namespace WinStockAppV2
         /// </summary>
         private void ShowError(string MessageContent)
         {
-            string er = "";
-            string yes = "";
+            string failedAgency = "";
+            string nextAgency = "";
             //把按钮置为可点击
             buttonLogin.Enabled = true;
             //根据情况调换
             if (netAgency == NetAgency.ChinaTelecom)
             {
-                er = "电信";
-                yes = "联通";
+                failedAgency = "电信";
+                nextAgency = "联通";
             }
             else
             {
-                yes = "电信";
-                er = "联通";
+                nextAgency = "电信";
+                failedAgency = "联通";
             }
-            txtStatus.Text = $"连接{er}服务器失败,正在连接{yes}服务器,请稍等......";
+            txtStatus.Text = $"连接{failedAgency}服务器失败,正在连接{nextAgency}服务器,请稍等......";
         }
 
         #endregion
