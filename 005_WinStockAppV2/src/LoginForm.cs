@@ -1119,8 +1119,8 @@ namespace WinStockAppV2
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmAgreedEnterTheMarket frmWebBarcodeResult = new FrmAgreedEnterTheMarket();
-            frmWebBarcodeResult.ShowDialog(this);
+            FrmAgreedEnterTheMarket frmAgreedEnterTheMarket = new FrmAgreedEnterTheMarket();
+            frmAgreedEnterTheMarket.ShowDialog(this);
         }
 
         private void link_url_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
