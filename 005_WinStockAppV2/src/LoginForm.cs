@@ -1084,10 +1084,10 @@ namespace WinStockAppV2
             private long _time;
             private NetAgency _netagency;
 
-            public ItemSpeed(NetAgency netagency, Int64 l)
+            public ItemSpeed(NetAgency netagency, Int64 time)
             {
                 _netagency = netagency;
-                Time = l;
+                Time = time;
             }
 
             public NetAgency AgencyNet
