@@ -180,8 +180,7 @@ namespace WinStockAppV2
             var loginPng = ClientConfigUnity.Instance.ClientPlatform.PlatformLoginPng;
             if (!string.IsNullOrEmpty(loginPng) && File.Exists(loginPng))
             {
-                var img = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + loginPng);
-                skinPanelLogo.BackgroundImage = img;
+                skinPanelLogo.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + loginPng);
             }
             //设置服务器地址
             InitUserInfoAndServerInfo(platformType);
