@@ -180,8 +180,7 @@ namespace WinStockAppV2
             var loginPng = ClientConfigUnity.Instance.ClientPlatform.PlatformLoginPng;
             if (!string.IsNullOrEmpty(loginPng) && File.Exists(loginPng))
             {
-                var img = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + loginPng);
-                skinPanelLogo.BackgroundImage = img;
+                skinPanelLogo.BackgroundImage = Image.FromFile(AppDomain.CurrentDomain.BaseDirectory + loginPng);
             }
             //设置服务器地址
             InitUserInfoAndServerInfo(platformType);
@@ -503,22 +502,22 @@ namespace WinStockAppV2
         /// </summary>
         private void ShowError(string MessageContent)
         {
-            string er = "";
-            string yes = "";
+            string failedAgency = "";
+            string nextAgency = "";
             //把按钮置为可点击
             buttonLogin.Enabled = true;
             //根据情况调换
             if (netAgency == NetAgency.ChinaTelecom)
             {
-                er = "电信";
-                yes = "联通";
+                failedAgency = "电信";
+                nextAgency = "联通";
             }
             else
             {
-                yes = "电信";
-                er = "联通";
+                nextAgency = "电信";
+                failedAgency = "联通";
             }
-            txtStatus.Text = $"连接{er}服务器失败,正在连接{yes}服务器,请稍等......";
+            txtStatus.Text = $"连接{failedAgency}服务器失败,正在连接{nextAgency}服务器,请稍等......";
         }
 
         #endregion
@@ -1084,10 +1083,10 @@ namespace WinStockAppV2
             private long _time;
             private NetAgency _netagency;
 
-            public ItemSpeed(NetAgency netagency, Int64 l)
+            public ItemSpeed(NetAgency netagency, Int64 time)
             {
                 _netagency = netagency;
-                Time = l;
+                Time = time;
             }
 
             public NetAgency AgencyNet
@@ -1119,8 +1118,8 @@ namespace WinStockAppV2
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            FrmAgreedEnterTheMarket frmWebBarcodeResult = new FrmAgreedEnterTheMarket();
-            frmWebBarcodeResult.ShowDialog(this);
+            FrmAgreedEnterTheMarket frmAgreedEnterTheMarket = new FrmAgreedEnterTheMarket();
+            frmAgreedEnterTheMarket.ShowDialog(this);
         }
 
         private void link_url_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

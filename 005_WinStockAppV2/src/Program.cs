@@ -77,7 +77,8 @@ namespace WinStockAppV2
                         }
 
                         // && binds tighter than ||, so the error-message list loads only while
-                        // isLoad is true, but the ui-zhcn.xml language list is always read.
+                        // isLoad is true, and the ui-zhcn.xml language list is read unless that
+                        // load was tried and failed.
                         if (isLoad && !ClientConfigUnity.Instance.InitErrorMessageList() || !ClientConfigUnity.Instance.InitNativeLanguageList("ui-zhcn.xml"))
                         {
                             MessageBoxEx.Show("系统缺少配置文件,请重新安装应用程序!", "温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -133,10 +134,10 @@ namespace WinStockAppV2
 
             bool isLoad64bit = Is64BitWindowsOS();
 
-            string directx = isLoad64bit ? "64-bit" : "32-bit";
+            string osBitness = isLoad64bit ? "64-bit" : "32-bit";
             Mlogger.Info("==============================================================================================================");
             Mlogger.Info(String.Format("\t[Version: {0}] Logging started at {1}", v.ToString(), DateTime.Now.ToString()));
-            Mlogger.Info(String.Format("\tOS Version: {0}({1})\tCLR Version: {2}", Environment.OSVersion.ToString(), directx, System.Environment.Version.ToString()));
+            Mlogger.Info(String.Format("\tOS Version: {0}({1})\tCLR Version: {2}", Environment.OSVersion.ToString(), osBitness, System.Environment.Version.ToString()));
             Mlogger.Info(String.Format("\tLanguage: {0}\tUI Language: {1}", System.Threading.Thread.CurrentThread.CurrentCulture.DisplayName, System.Threading.Thread.CurrentThread.CurrentUICulture.DisplayName));
             Mlogger.Info(String.Format("\tUser Domain: {0}\tUsername(Local Session):   {1}", System.Environment.UserDomainName, System.Environment.UserName));
 

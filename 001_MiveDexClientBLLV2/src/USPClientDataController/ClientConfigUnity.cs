@@ -125,10 +125,10 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 Environment.Exit(Environment.ExitCode);
                 return;
             }
-            var streamReader = File.ReadAllText(filePath);
+            var json = File.ReadAllText(filePath);
             // JsonMapper throws on malformed JSON instead of returning null, so only the null case
             // reaches the message below.
-            var platform = LitJson.JsonMapper.ToObject<Platform>(streamReader);
+            var platform = LitJson.JsonMapper.ToObject<Platform>(json);
             if (platform == null)
             {
                 MessageBox.Show(@"配置文件已被人为修改,请重新安装应用程序!", @"温馨提示", MessageBoxButtons.OK,
@@ -247,8 +247,8 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
             {
                 throw new ArgumentNullException("encoding");
             }
-            // FromTypes builds a serializer for List<T> from the root name the XML serializer uses
-            // for that type.
+            // FromTypes returns one serializer per given type, in order, so index 0 is the one
+            // for T itself (callers pass a List<...> as T).
             var serializer = XmlSerializer.FromTypes(new[] { typeof(T) })[0];
             using (var ms = new MemoryStream(encoding.GetBytes(s)))
             {

@@ -188,7 +188,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         {
             DateTime quoteTime = e;
             // DayOfWeek "d" gives 0 for Sunday, so Monday stays put and Tuesday to Saturday move
-            // back to Monday; Sunday moves forward six days to the next Monday.
+            // back to Monday; Sunday moves forward one day to the next Monday.
             e =
                 e.AddDays(1 - Convert.ToInt32(e.DayOfWeek.ToString("d"))); // 0 为周日, 1-1=0 则表示礼拜一
             // Without a login config or an opening time, the week starts at Monday midnight.
@@ -334,8 +334,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
             if (DateTime.TryParse(pTime, out time))
             {
                 // Minutes since midnight of the parsed time: "06:30" gives 390.
-                var r = (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
-                return r;              
+                return (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
             }
             // Parse failure gives 0, the same as an opening at midnight.
             return 0;
@@ -348,8 +347,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         public double GetCurrentTimeStamp(DateTime e)
         {          
             DateTime time = e;
-            var r = (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
-            return r;
+            return (time - new DateTime(time.Year, time.Month, time.Day, 0, 0, 0)).TotalMinutes; //当前时间减去当天的开始时间   
         }
 
         /// <summary>
@@ -360,7 +358,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         /// <returns></returns>
         public DateTime GetOpenTime(DateTime pQuoteTime, string pOpenTimeShortString)
         {
-            var dtCloseTime = new DateTime(pQuoteTime.Year, pQuoteTime.Month, pQuoteTime.Day, 0, 0, 0);
+            var dtDayStart = new DateTime(pQuoteTime.Year, pQuoteTime.Month, pQuoteTime.Day, 0, 0, 0);
             DateTime outTime;
             if (DateTime.TryParse(pOpenTimeShortString, out outTime))
             {
@@ -373,7 +371,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 return tempOpenTime.AddDays(-1);
             }
             // Text that does not parse gives midnight of the quote's day.
-            return dtCloseTime;
+            return dtDayStart;
         }
 
         /// <summary>
@@ -406,7 +404,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
         /// <returns></returns>
         public DateTime GetCloseTime(DateTime pOpenTime, string pCloseTimeShortString)
         {
-            var dtOpenTime = new DateTime(pOpenTime.Year, pOpenTime.Month, pOpenTime.Day, 23, 59, 59);
+            var dtDayEnd = new DateTime(pOpenTime.Year, pOpenTime.Month, pOpenTime.Day, 23, 59, 59);
             DateTime outTime;
             if (DateTime.TryParse(pCloseTimeShortString, out outTime))
             {
@@ -418,7 +416,7 @@ namespace MiveDex.ClientBLLV2.USPClientDataController
                 return tempCloseTime.AddDays(1);
             }
             // Text that does not parse gives 23:59:59 on the opening's day.
-            return dtOpenTime;
+            return dtDayEnd;
         }
         public static OpenCloseTimeHelper Instance { get { return UniversalV2.SingletonT<OpenCloseTimeHelper>.Instance; } }
     }
