@@ -48,7 +48,7 @@ namespace MiveDex.ClientGraphicsView
             {
                 this.Brush.Color = (Color)Settings["PeriodColor"];
                 // The first point is at index Period-1, the first candle with a full window, so X
-                // values match candle indexes. With Period 6 and 10 candles, points land at 4..9.
+                // values match candle indexes. With Period 6 and 10 candles, points land at 5..9.
                 for (int i = (intPeriod - 1); i < SourceCandle.Count; i++)
                 {
                     double dblSum = 0;
