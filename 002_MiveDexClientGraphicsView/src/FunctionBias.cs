@@ -116,7 +116,7 @@ namespace MiveDex.ClientGraphicsView
                 {
                     if (i >= 0 && i < Count)
                     {
-                        SeriesXYPoint point = ((SeriesXYPoint)(this[i]));
+                        SeriesXYPoint point = this[i];
                         if (point.Y > maxValue)
                         {
                             maxValue = point.Y;
