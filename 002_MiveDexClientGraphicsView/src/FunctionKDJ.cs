@@ -150,7 +150,7 @@ namespace MiveDex.ClientGraphicsView
                 {
                     if (i >= 0 && i < Count)
                     {
-                        SeriesXYPoint point = ((SeriesXYPoint)(this[i]));
+                        SeriesXYPoint point = this[i];
                         if (maxValue < point.Y)
                         {
                             maxValue = point.Y;
@@ -162,7 +162,7 @@ namespace MiveDex.ClientGraphicsView
 
                         // D and J are read at the same index as K. This relies on all three lines
                         // always having the same count.
-                        point = ((SeriesXYPoint)(LineD[i]));
+                        point = LineD[i];
                         if (maxValue < point.Y)
                         {
                             maxValue = point.Y;
@@ -171,7 +171,7 @@ namespace MiveDex.ClientGraphicsView
                         {
                             minValue = point.Y;
                         }
-                        point = ((SeriesXYPoint)(LineJ[i]));
+                        point = LineJ[i];
                         if (maxValue < point.Y)
                         {
                             maxValue = point.Y;
