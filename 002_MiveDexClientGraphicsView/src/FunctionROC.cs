@@ -67,7 +67,7 @@ namespace MiveDex.ClientGraphicsView
                     {
                         // This is the percent change. Example: a close of 110 against 100 from
                         // period bars ago gives 10.
-                        roc = ((today - pastDay) * 100) / (double)pastDay;
+                        roc = ((today - pastDay) * 100) / pastDay;
                     }
                     this.Add(i, roc);
                 }
@@ -92,7 +92,7 @@ namespace MiveDex.ClientGraphicsView
                 double pastDay = this.SourceCandle[date - period].Close;
                 if (pastDay != 0)
                 {
-                    roc = ((today - pastDay) * 100) / (double)pastDay;
+                    roc = ((today - pastDay) * 100) / pastDay;
                 }
                 // When isUpdate is true, the point for the last candle is replaced rather than a
                 // new one being added.
