@@ -74,7 +74,7 @@ namespace MiveDex.ClientGraphicsView
                     {
                         value = sumHOpen / sumOpenL;
                     }
-                    this.Add((double)(i), value);
+                    this.Add(i, value);
                 }
             }
             base.Build();
@@ -108,7 +108,7 @@ namespace MiveDex.ClientGraphicsView
                 {
                     this.Delete(this.Count - 1);
                 }
-                this.Add((double)(lastIndex), value);
+                this.Add(lastIndex, value);
             }
             this.Build();
         }
