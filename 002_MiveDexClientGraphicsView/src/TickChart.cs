@@ -205,7 +205,7 @@ namespace MiveDex.ClientGraphicsView
           {
             if (_bidLine.Count - i >= 0 && _bidLine.Count - i < _bidLine.Count)
             {
-              point = _bidLine[_bidLine.Count - i] as SeriesXYPoint;
+              point = _bidLine[_bidLine.Count - i];
               if (point.Y > max)
               {
                 max = point.Y;
@@ -224,7 +224,7 @@ namespace MiveDex.ClientGraphicsView
           {
             if (_askLine.Count - i >= 0 && _askLine.Count - i < _askLine.Count)
             {
-              point = _askLine[_askLine.Count - i] as SeriesXYPoint;
+              point = _askLine[_askLine.Count - i];
               if (point.Y > max)
               {
                 max = point.Y;
@@ -258,7 +258,7 @@ namespace MiveDex.ClientGraphicsView
       {
         shape = new TextShape(Chart);
         shape.Color = _bidLine.Brush.Color;
-        point = _bidLine[_bidLine.Count - 1] as SeriesXYPoint;
+        point = _bidLine[_bidLine.Count - 1];
         // Draws the latest value 8 pixels right of the axis, at the point's own height, in the
         // series colour.
         Axes.Right.DrawAxisLabel(Axes.Right.Position + 8,
@@ -269,7 +269,7 @@ namespace MiveDex.ClientGraphicsView
       {
         shape = new TextShape(Chart);
         shape.Color = _askLine.Brush.Color;
-        point = _askLine[_askLine.Count - 1] as SeriesXYPoint;
+        point = _askLine[_askLine.Count - 1];
         Axes.Right.DrawAxisLabel(Axes.Right.Position + 8,
           _askLine.CalcYPosValue(point.Y), 0, point.Y.ToString(Axes.Right.Labels.ValueFormat), shape);
       }
