@@ -177,7 +177,7 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
                 location = PointToClient(location);
                 // Drag distance is scaled down by zoom: at zoom 0 a 50 px drag scrolls 5 bars, at
                 // zoom 4 it scrolls 1; integer division means small drags scroll nothing. Dragging
-                // right (smaller X) gives a positive step.
+                // left (smaller X) gives a positive step.
                 XScroll((_mLocationX - location.X) / (10 * Math.Max(_mZoomCount + 1, 1)));
             }
         }
