@@ -677,11 +677,11 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
         public void ShowTitle(string title)
         {
             List<string> titles = new List<string>();
-            foreach (var title1 in Functions.Values)
+            foreach (var function in Functions.Values)
             {
-                if (!title1.IsMainFormFlag)
+                if (!function.IsMainFormFlag)
                 {
-                    titles.Add(title1.FunctionTitle);
+                    titles.Add(function.FunctionTitle);
                 }
             }
 
