@@ -1020,8 +1020,8 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
                             // beforeColu and beforeColl were filled in the same Functions order
                             // and the same IsMainFormFlag filter, so index i matches this
                             // function.
-                            function.GetVertAxis.EndPosition = beforeColu[i] / (int) beforeHeight * afterHeight;
-                            function.GetVertAxis.StartPosition = beforeColl[i] / (int)beforeHeight * afterHeight;
+                            function.GetVertAxis.EndPosition = beforeColu[i] / beforeHeight * afterHeight;
+                            function.GetVertAxis.StartPosition = beforeColl[i] / beforeHeight * afterHeight;
                             i++;
                         }
                     }
