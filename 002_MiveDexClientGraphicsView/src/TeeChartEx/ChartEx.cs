@@ -911,8 +911,7 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
             cLine.Axis = axis;
             cLine.Value = value;
             cLine.Active = true;
-            ChartPen pen = new ChartPen(Color.White);
-            cLine.Pen = pen;
+            cLine.Pen = new ChartPen(Color.White);
             Tools.Add(cLine);
             return cLine;
         }
