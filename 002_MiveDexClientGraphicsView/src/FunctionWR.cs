@@ -131,8 +131,8 @@ namespace MiveDex.ClientGraphicsView
         {
             if (this.Count > 0)
             {
-                double min = double.MinValue;
-                double max = double.MaxValue;
+                double max = double.MinValue;
+                double min = double.MaxValue;
                 int period = int.Parse(this.Settings["Period"].ToString());
 
                 // Points start at candle index period-1, and the visible candle range is shifted
@@ -142,27 +142,25 @@ namespace MiveDex.ClientGraphicsView
                     if ((i >= 0) && (i < this.Count))
                     {
                         SeriesXYPoint p = this[i];
-                        if (p.Y > min)
-                        {
-                            min = p.Y;
-                        }
-
-                        if (p.Y < max)
+                        if (p.Y > max)
                         {
                             max = p.Y;
+                        }
+
+                        if (p.Y < min)
+                        {
+                            min = p.Y;
                         }
                     }
                 }
 
-                // Here min and max hold the opposite roles to the other functions. The arguments
-                // to SetMinMax are swapped to match, and TopLine takes the value held in min.
-                if (min != double.MinValue && max != double.MaxValue)
+                if (max != double.MinValue && min != double.MaxValue)
                 {
-                    double diff = min - max;
-                    min = min + diff * 0.1;
-                    max = max - diff * 0.1;
-                    this.GetVertAxis.SetMinMax(max, min);
-                    this.TopLine.Value = min;
+                    double diff = max - min;
+                    max = max + diff * 0.1;
+                    min = min - diff * 0.1;
+                    this.GetVertAxis.SetMinMax(min, max);
+                    this.TopLine.Value = max;
                 }
             }
         }
