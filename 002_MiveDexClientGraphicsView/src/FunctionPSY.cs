@@ -87,8 +87,8 @@ namespace MiveDex.ClientGraphicsView
             if (period > 0 && this.SourceCandle != null && this.SourceCandle.Count >= period)
             {
                 double riseDay = 0;
-                int count = this.SourceCandle.Count - 1;
-                for (int k = count - period + 1; k <= count; k++)
+                int lastIndex = this.SourceCandle.Count - 1;
+                for (int k = lastIndex - period + 1; k <= lastIndex; k++)
                 {
                     if (this.SourceCandle[k].Close > this.SourceCandle[k].Open)
                     {
@@ -98,7 +98,7 @@ namespace MiveDex.ClientGraphicsView
                 // When isUpdate is true, the last bar changed in place, so its old point, the last
                 // of the series, is removed before the replacement is added.
                 if (isUpdate) this.Delete(this.Count - 1);
-                this.Add(count, (riseDay / period) * 100);
+                this.Add(lastIndex, (riseDay / period) * 100);
             }
             base.Build();
         }
