@@ -94,9 +94,9 @@ namespace MiveDex.ClientGraphicsView
             {
                 double upSum = 0;
                 double downSum = 0;
-                int count = this.SourceCandle.Count - 1;
+                int lastIndex = this.SourceCandle.Count - 1;
                 // This is the same window rule as in Build, applied only to the last candle.
-                for (int k = count - period + 2; k <= count; k++)
+                for (int k = lastIndex - period + 2; k <= lastIndex; k++)
                 {
                     //价格上升
                     if (this.SourceCandle[k].Close >= this.SourceCandle[k].Open)
@@ -113,9 +113,9 @@ namespace MiveDex.ClientGraphicsView
                 // leaves the previous point where it is.
                 if (upSum + downSum != 0)
                 {
-                    if (isUpdate && this.Count > 0 && this.XValues[this.Count - 1] == count) this.Delete(this.Count - 1);
+                    if (isUpdate && this.Count > 0 && this.XValues[this.Count - 1] == lastIndex) this.Delete(this.Count - 1);
                     double rsi = 100 * (upSum / (upSum + downSum));
-                    this.Add(count, rsi);
+                    this.Add(lastIndex, rsi);
                 }
             }
 
