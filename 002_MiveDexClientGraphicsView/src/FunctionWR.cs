@@ -98,10 +98,10 @@ namespace MiveDex.ClientGraphicsView
                 double highestHighValue = double.MinValue;
                 double lowestLowValue = double.MaxValue;
                 double wrValue = 0;
-                int count = this.SourceCandle.Count - 1;
-                // The bound j < Count is the same as j <= count, so this is the same window as in
+                int lastIndex = this.SourceCandle.Count - 1;
+                // The bound j < Count is the same as j <= lastIndex, so this is the same window as in
                 // Build for the last candle.
-                for (int j = count - period + 1; j < this.SourceCandle.Count; j++)
+                for (int j = lastIndex - period + 1; j < this.SourceCandle.Count; j++)
                 {
                     if (highestHighValue < this.SourceCandle[j].High)
                     {
@@ -115,12 +115,12 @@ namespace MiveDex.ClientGraphicsView
                 }
                 if (highestHighValue != lowestLowValue)
                 {
-                    wrValue = 100 - 100 * (this.SourceCandle[count].Close - lowestLowValue) / (highestHighValue - lowestLowValue);
+                    wrValue = 100 - 100 * (this.SourceCandle[lastIndex].Close - lowestLowValue) / (highestHighValue - lowestLowValue);
                 }
                 // When isUpdate is true, the point for the changing last candle is replaced
                 // instead of being duplicated.
                 if (isUpdate) this.Delete(this.Count - 1);
-                this.Add(count, wrValue);
+                this.Add(lastIndex, wrValue);
             }
             base.Build();
         }
