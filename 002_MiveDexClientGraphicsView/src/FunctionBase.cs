@@ -146,8 +146,8 @@ namespace MiveDex.ClientGraphicsView
             var axis = this.GetVertAxis;
             // This is the pixel position of the axis maximum (the top of the pane) plus 10. The
             // caption is drawn at x 8 with no rotation.
-            var x = axis.CalcYPosValue(axis.Maximum) + 10;
-            axis.DrawAxisLabel(8, x, 0, FunctionTitle, t);
+            var y = axis.CalcYPosValue(axis.Maximum) + 10;
+            axis.DrawAxisLabel(8, y, 0, FunctionTitle, t);
         }
         /// <summary>
         /// 指标的描述信息
