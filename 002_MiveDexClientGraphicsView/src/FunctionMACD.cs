@@ -106,8 +106,7 @@ namespace MiveDex.ClientGraphicsView
                         emaUpper = (2.0 / (double)(UpperPeriod + 1)) * (this.SourceCandle[i].Close - emaUpper) + emaUpper;
                     }
 
-                    double rs = emaLower - emaUpper;
-                    this.Add(rs);
+                    this.Add(emaLower - emaUpper);
                 }
             }
         }
