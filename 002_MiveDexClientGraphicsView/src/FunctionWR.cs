@@ -98,10 +98,10 @@ namespace MiveDex.ClientGraphicsView
                 double highestHighValue = double.MinValue;
                 double lowestLowValue = double.MaxValue;
                 double wrValue = 0;
-                int count = this.SourceCandle.Count - 1;
-                // The bound j < Count is the same as j <= count, so this is the same window as in
+                int lastIndex = this.SourceCandle.Count - 1;
+                // The bound j < Count is the same as j <= lastIndex, so this is the same window as in
                 // Build for the last candle.
-                for (int j = count - period + 1; j < this.SourceCandle.Count; j++)
+                for (int j = lastIndex - period + 1; j < this.SourceCandle.Count; j++)
                 {
                     if (highestHighValue < this.SourceCandle[j].High)
                     {
@@ -115,12 +115,12 @@ namespace MiveDex.ClientGraphicsView
                 }
                 if (highestHighValue != lowestLowValue)
                 {
-                    wrValue = 100 - 100 * (this.SourceCandle[count].Close - lowestLowValue) / (highestHighValue - lowestLowValue);
+                    wrValue = 100 - 100 * (this.SourceCandle[lastIndex].Close - lowestLowValue) / (highestHighValue - lowestLowValue);
                 }
                 // When isUpdate is true, the point for the changing last candle is replaced
                 // instead of being duplicated.
                 if (isUpdate) this.Delete(this.Count - 1);
-                this.Add(count, wrValue);
+                this.Add(lastIndex, wrValue);
             }
             base.Build();
         }
@@ -131,8 +131,8 @@ namespace MiveDex.ClientGraphicsView
         {
             if (this.Count > 0)
             {
-                double min = double.MinValue;
-                double max = double.MaxValue;
+                double max = double.MinValue;
+                double min = double.MaxValue;
                 int period = int.Parse(this.Settings["Period"].ToString());
 
                 // Points start at candle index period-1, and the visible candle range is shifted
@@ -142,27 +142,25 @@ namespace MiveDex.ClientGraphicsView
                     if ((i >= 0) && (i < this.Count))
                     {
                         SeriesXYPoint p = this[i];
-                        if (p.Y > min)
-                        {
-                            min = p.Y;
-                        }
-
-                        if (p.Y < max)
+                        if (p.Y > max)
                         {
                             max = p.Y;
+                        }
+
+                        if (p.Y < min)
+                        {
+                            min = p.Y;
                         }
                     }
                 }
 
-                // Here min and max hold the opposite roles to the other functions. The arguments
-                // to SetMinMax are swapped to match, and TopLine takes the value held in min.
-                if (min != double.MinValue && max != double.MaxValue)
+                if (max != double.MinValue && min != double.MaxValue)
                 {
-                    double diff = min - max;
-                    min = min + diff * 0.1;
-                    max = max - diff * 0.1;
-                    this.GetVertAxis.SetMinMax(max, min);
-                    this.TopLine.Value = min;
+                    double diff = max - min;
+                    max = max + diff * 0.1;
+                    min = min - diff * 0.1;
+                    this.GetVertAxis.SetMinMax(min, max);
+                    this.TopLine.Value = max;
                 }
             }
         }

@@ -177,7 +177,7 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
                 location = PointToClient(location);
                 // Drag distance is scaled down by zoom: at zoom 0 a 50 px drag scrolls 5 bars, at
                 // zoom 4 it scrolls 1; integer division means small drags scroll nothing. Dragging
-                // right (smaller X) gives a positive step.
+                // left (smaller X) gives a positive step.
                 XScroll((_mLocationX - location.X) / (10 * Math.Max(_mZoomCount + 1, 1)));
             }
         }
@@ -677,11 +677,11 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
         public void ShowTitle(string title)
         {
             List<string> titles = new List<string>();
-            foreach (var title1 in Functions.Values)
+            foreach (var function in Functions.Values)
             {
-                if (!title1.IsMainFormFlag)
+                if (!function.IsMainFormFlag)
                 {
-                    titles.Add(title1.FunctionTitle);
+                    titles.Add(function.FunctionTitle);
                 }
             }
 
@@ -911,8 +911,7 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
             cLine.Axis = axis;
             cLine.Value = value;
             cLine.Active = true;
-            ChartPen pen = new ChartPen(Color.White);
-            cLine.Pen = pen;
+            cLine.Pen = new ChartPen(Color.White);
             Tools.Add(cLine);
             return cLine;
         }
@@ -1020,8 +1019,8 @@ namespace MiveDex.ClientGraphicsView.TeeChartEx
                             // beforeColu and beforeColl were filled in the same Functions order
                             // and the same IsMainFormFlag filter, so index i matches this
                             // function.
-                            function.GetVertAxis.EndPosition = beforeColu[i] / (int) beforeHeight * afterHeight;
-                            function.GetVertAxis.StartPosition = beforeColl[i] / (int)beforeHeight * afterHeight;
+                            function.GetVertAxis.EndPosition = beforeColu[i] / beforeHeight * afterHeight;
+                            function.GetVertAxis.StartPosition = beforeColl[i] / beforeHeight * afterHeight;
                             i++;
                         }
                     }
