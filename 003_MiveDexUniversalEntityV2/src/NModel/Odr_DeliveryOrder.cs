@@ -12,9 +12,9 @@ namespace MiveDex.UniversalEntityV2.NModel
     public class Odr_DeliveryOrder : IIPlatformEntity, IPlatformBase
     {
         /// <summary>
-        /// With ImplicitFields.AllPublic tags are assigned from member order, so reordering,
-        /// inserting or removing a public property changes the wire numbers; add new ones only at
-        /// the end.
+        /// With ImplicitFields.AllPublic tags are assigned in alphabetical order of the public
+        /// property names, so renaming, adding or removing a public property can change the wire
+        /// numbers; moving one in the file does not.
         /// </summary>
         public string ColNvaDeliveryGuid { get; set; }
 
