@@ -5,8 +5,9 @@ using MiveDex.UniversalV2;
 namespace MiveDex.UniversalEntityV2.NModel
 {
     /// <summary>
-    /// Tags come from public member order under ImplicitFields.AllPublic; reordering properties
-    /// changes the wire format, so append new ones at the end.
+    /// Tags come from the alphabetical order of the public member names under
+    /// ImplicitFields.AllPublic; renaming, adding or removing a property can change the wire
+    /// format, reordering them does not.
     /// </summary>
     [Serializable]
     [ProtoBuf.ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = ProtoBuf.ImplicitFields.AllPublic)]
