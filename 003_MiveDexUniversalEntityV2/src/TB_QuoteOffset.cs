@@ -15,8 +15,9 @@ namespace MiveDex.UniversalEntityV2
 	{
 		#region Model
 		/// <summary>
-		/// ImplicitFields.AllFields numbers these three fields 1 to 3 in this order. Keep the order
-		/// to stay wire compatible.
+		/// ImplicitFields.AllFields numbers these three fields 1 to 3 in alphabetical order of their
+		/// names (_col_float_offset, _col_int_goodsid, _col_nva_user_userguid). Keep the names to
+		/// stay wire compatible.
 		/// </summary>
 		private int _col_int_goodsid;
 		/// <summary>
