@@ -7,16 +7,15 @@ namespace MiveDex.UniversalEntityV2
 {
     /// <summary>
     /// Serialized by protobuf-net with ImplicitFields.AllFields, so every private field below goes
-    /// on the wire, numbered in declaration order. Adding, removing or reordering fields renumbers
-    /// them and breaks data exchanged with older peers.
+    /// on the wire, numbered in alphabetical order of the field names. Adding, removing or renaming
+    /// fields renumbers them and breaks data exchanged with older peers.
     /// </summary>
     [Serializable]
     [ProtoContract(ImplicitFields = ImplicitFields.AllFields)]
     public class TB_OperatorInfo : IIPlatformEntity
     {
         /// <summary>
-        /// Field order here fixes the implicit protobuf member numbers. New fields go at the end
-        /// only.
+        /// The field names, not their order here, fix the implicit protobuf member numbers.
         /// </summary>
         private string _col_nva_operatorguid;
 
