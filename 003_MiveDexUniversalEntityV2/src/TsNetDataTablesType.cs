@@ -337,7 +337,7 @@ namespace MiveDex.UniversalEntityV2
         FunctionRole,
 
         /// <summary>
-        /// Unlike its neighbours this member carries no explicit value, so its number is its
+        /// Like every member after Default this one carries no explicit value, so its number is its
         /// position in the list, one above FunctionRole. Inserting, removing or reordering any
         /// member above it renumbers it and every later member, so peers built from an older copy
         /// of this enum would read a different table type for the same wire value. New members
