@@ -107,8 +107,8 @@ namespace MiveDex.UniversalEntityV2
             set { _mCol_Nva_CreatorID = value; }
         }
         /// <summary>
-        /// Key2 is an attribute from the referenced platform library. The GUID acts as this
-        /// entity's key for it.
+        /// Key2 is this library's own key marker (Key2Attribute). The GUID acts as this entity's
+        /// key for it.
         /// </summary>
         [ProtoMember(2, IsRequired = true)]
         [Key2]
