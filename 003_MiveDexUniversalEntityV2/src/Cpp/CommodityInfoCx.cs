@@ -33,8 +33,8 @@ namespace MiveDex.UniversalEntityV2.Cpp{
             this._mCommodityGuid = System.Guid.NewGuid().ToString("N");
         }
         /// <summary>
-        /// UseProtoMembersOnly limits serialization to the numbered members, so any public member
-        /// added without ProtoMember stays off the wire.
+        /// UseProtoMembersOnly does not switch off ImplicitFields.AllPublic, so a public member
+        /// added without ProtoMember would still be picked up and sent.
         /// </summary>
         [ProtoMember(1, IsRequired = true)]
         public string CommodityGuid {
