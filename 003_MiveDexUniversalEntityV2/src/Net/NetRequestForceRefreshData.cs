@@ -4,8 +4,8 @@ using System;
 namespace MiveDex.UniversalEntityV2.Net
 {
     /// <summary>
-    /// UseProtoMembersOnly makes ImplicitFields have no effect. Only the two tagged members are
-    /// sent.
+    /// UseProtoMembersOnly does not switch off ImplicitFields, but both public members are
+    /// tagged, so only these two are sent.
     /// </summary>
     [ProtoContract(SkipConstructor = true, UseProtoMembersOnly = true, ImplicitFields = ImplicitFields.AllPublic)]
     [Serializable()]
