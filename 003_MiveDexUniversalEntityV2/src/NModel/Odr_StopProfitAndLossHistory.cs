@@ -16,11 +16,11 @@ namespace MiveDex.UniversalEntityV2.NModel
         private global::System.String _col_Nva_CommInfo_CommodityName;
         private global::System.String _col_Nva_CommInfo_CommodityGUID;
         private global::System.String _col_Nva_TypeOFTradeName;
+        private global::System.Int32 _col_Int_TypeOFTrade;
         /// <summary>
         /// Despite the Int prefix, the quantity is a Single. Money amounts use Decimal, while
         /// prices use Single.
         /// </summary>
-        private global::System.Int32 _col_Int_TypeOFTrade;
         private global::System.Single _col_Int_Quantity;
         private global::System.Single _col_Flo_HoldPositionPrice;
         private global::System.Decimal _col_Dec_OpenCommission;
