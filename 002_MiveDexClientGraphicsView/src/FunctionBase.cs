@@ -45,9 +45,11 @@ namespace MiveDex.ClientGraphicsView
         /// </summary>
         public FunctionBase() 
         {
-            // This constructor creates no Settings, TopLine or Series. Members that use them, such
-            // as Build, InitColorLine and SpliterColor, need the chart constructor.
+            // This constructor creates no Settings or TopLine. Members that use them, such as
+            // Build, InitColorLine and SpliterColor, need the chart constructor.
             InitializeComponent();
+            this.Series = new Steema.TeeChart.Styles.SeriesCollection(null);
+            this.Series.Add(this);
         }
         /// <summary>
         /// 构造函数

@@ -368,17 +368,20 @@ namespace WinStockAppV2
                     Invoke((MethodInvoker)(() => { timer.Enabled = false; StartLogin(); }));
                     return;
                 }
-                //停止计时器时间
-                timer.Enabled = false;
+                Invoke((MethodInvoker)(() =>
+                {
+                    //停止计时器时间
+                    timer.Enabled = false;
 
-                if (rbtActive.Checked)
-                {
-                    UpdateOrSaveUserInfo(LinkType.Active, m_UserId);
-                }
-                if (rbtTest.Checked)
-                {
-                    UpdateOrSaveUserInfo(LinkType.Test, m_UserId);
-                }
+                    if (rbtActive.Checked)
+                    {
+                        UpdateOrSaveUserInfo(LinkType.Active, m_UserId);
+                    }
+                    if (rbtTest.Checked)
+                    {
+                        UpdateOrSaveUserInfo(LinkType.Test, m_UserId);
+                    }
+                }));
                 //加载数据CommodityInfoList, AccountInfoList
                 SaveDataToGlobal();
             }
@@ -391,12 +394,12 @@ namespace WinStockAppV2
         {
             string guid = string.Empty;
             var orderArr = ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
-            if (orderArr != null)
+            if (orderArr != null && orderArr.Count > 0)
             {
                 var entity = orderArr[0] as ClientUtilityEntityNetTran;
-                LogManager.GetCurrentClassLogger().Info("{0} Pass", entity.UserInfo.Col_Nva_UserID);
                 if (entity != null)
                 {
+                    LogManager.GetCurrentClassLogger().Info("{0} Pass", entity.UserInfo.Col_Nva_UserID);
                     if (!string.Equals(entity.UserInfo.Col_Nva_UserID, loginId, StringComparison.InvariantCultureIgnoreCase))
                     {
                         return false;
@@ -457,7 +460,7 @@ namespace WinStockAppV2
         private void SaveDataToGlobal()
         {
             var entityArr = ClientCacheEx.Instance.Get(TsNetDataTablesType.ClientUtilityEntityNetTran.ToString());
-            if (entityArr != null)
+            if (entityArr != null && entityArr.Count > 0)
             {
                 var entity = entityArr[0] as ClientUtilityEntityNetTran;
                 if (entity != null)
@@ -473,8 +476,11 @@ namespace WinStockAppV2
                     }
                     else
                     {
-                        buttonLogin.Enabled = true;
-                        MessageBoxEx.Show("登录加载文件有错,请重新登录!", @"温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        BeginInvoke((MethodInvoker)(() =>
+                        {
+                            buttonLogin.Enabled = true;
+                            MessageBoxEx.Show("登录加载文件有错,请重新登录!", @"温馨提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }));
                     }
                 }
             }

@@ -1,8 +1,8 @@
 // Part of the stand-in for the trading server (which cannot be had): position detail and the client
 // reports, built from the account's orders, histories and money moves.
-//   NetPositionOrderDetail -> three numbered DataSegments: OvernightInterest (sent even when empty, its
-//   PageIndex 0 clears the detail window), SettlementHistory, StopProfitAndLossHistory. The number may be
-//   a position's or a close order's.
+//   NetPositionOrderDetail -> three numbered DataSegments: OvernightInterest, SettlementHistory,
+//   StopProfitAndLossHistory, each sent even when empty (its PageIndex 0 clears that table in the detail
+//   window). The number may be a position's or a close order's.
 //   NetRequestUserClientReport -> MessageDataExpand { MessageCategory = ClientReport, Status = true,
 //   MessageBody = [ { ClientReport...Report: one page of the DataTable, written with
 //   ProtoBuf.Data.DataSerializer.SerializeDataTable and gzipped }, { ClientReportTotailRows: the row

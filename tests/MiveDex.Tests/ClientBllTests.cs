@@ -28,6 +28,8 @@ namespace MiveDex.Tests
             {
                 form.Controls.Add(grid);
                 form.Show();
+                // A quote that arrives before the board is filled leaves it working.
+                grid.UpdatePlatformData(first, DataAction.Notify);
                 grid.CompleteAndInitializeData();
                 var next = new ImmediatelyPriceExpand { SymbolId = 801, Ask = 101.25m, MessageId = "q801-1", AskTime = DateTime.Now };
                 SymbolContainer.Instance.TryAddOrUpdate(next);

@@ -116,17 +116,16 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             // radioButtonBid's CheckedChanged is wired, but checking Ask unchecks Bid, so this
             // still runs.
             var selectedIndex = radioButtonAsk.Checked ? 0 : 1;
+            if (selectedIndex == 0)
+            {
+                _selectType = -1;
+            }
+            if (selectedIndex == 1)
+            {
+                _selectType = 1;
+            }
             if (_selectPosOrderChangeHandle != null)
             {
-                if (selectedIndex == 0)
-                {
-                    _selectType = -1;
-                }
-                if (selectedIndex == 1)
-                {
-                    _selectType = 1;
-                }
-
                 _selectPosOrderChangeHandle(_selectType);
             }
 

@@ -89,18 +89,14 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         /// <param name="segment"></param>
         private void BindDataGridView(DataSegment segment)
         {
-            // Only an overnight-interest first page (PageIndex 0) empties all three lists, so a
-            // new reply replaces old rows instead of adding to them. The settlement and
-            // stop-profit/stop-loss lists are never cleared by their own segments, so their old
-            // rows are dropped only when an overnight-interest first page arrives.
+            // Each table's first page (PageIndex 0) empties its own list, so a new reply replaces
+            // old rows instead of adding to them, whatever order the tables arrive in.
             if (segment.DataTablesType == TsNetDataTablesType.OvernightInterest)
             {
                 if (segment.PageIndex == 0)
                 {
                     txtStatus.Text = "-";
                     m_OvernightInterestHistory.Clear();
-                    m_SettlementHistory.Clear();
-                    m_StopProfitAndLossHistory.Clear();
                 }
                 try
                 {
@@ -130,6 +126,10 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             }
             else if (segment.DataTablesType == TsNetDataTablesType.SettlementHistory)
             {
+                if (segment.PageIndex == 0)
+                {
+                    m_SettlementHistory.Clear();
+                }
                 foreach (var iIPlatformEntity in segment.Items)
                 {
                     var settlementHistory = iIPlatformEntity as Odr_PositionOrderSettlementHistory;
@@ -143,6 +143,10 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
             }
             else if (segment.DataTablesType == TsNetDataTablesType.StopProfitAndLossHistory)
             {
+                if (segment.PageIndex == 0)
+                {
+                    m_StopProfitAndLossHistory.Clear();
+                }
                 foreach (var iIPlatformEntity in segment.Items)
                 {
                     var stopProfitAndLossHistory = iIPlatformEntity as Odr_StopProfitAndLossHistory;

@@ -623,11 +623,6 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
         /// </summary>
         private void DisplayinSybGrid(ImmediatelyPriceExpand pStockItem)
         {
-            // The quote cache and current quote are updated on the calling thread before
-            // marshalling. They run again when the call re-enters on the UI thread and overwrite
-            // the same key.
-            AddSymbolNotice(pStockItem);
-            _mImmPrice = pStockItem;
             if (pStockItem == null)
             {
                 return;
@@ -639,7 +634,11 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
                 this.BeginInvoke(new DisplayInvoker(DisplayinSybGrid), pStockItem);
                 return;
             }
-            var firstViewStock = this.Rows[0].DataBoundItem as ViewStockItem;
+            // The quote cache and current quote are updated only on the UI thread, where cell
+            // formatting reads the cache.
+            AddSymbolNotice(pStockItem);
+            _mImmPrice = pStockItem;
+            var firstViewStock = this.Rows.Count > 0 ? this.Rows[0].DataBoundItem as ViewStockItem : null;
             // The first tick after start announces the first row once through SelectItemSymbol, so
             // a linked trade view has a symbol.
             if (firstViewStock != null && !_isInitViewStockItem && this.SelectItemSymbol != null)
@@ -852,8 +851,8 @@ namespace MiveDex.ClientBLLV2.UI.ControlsExt
 
         protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
         {
-            var viewStockItem = Rows[e.RowIndex].DataBoundItem as ViewStockItem;
-            if (viewStockItem == null || e.RowIndex < 0)
+            var viewStockItem = e.RowIndex < 0 ? null : Rows[e.RowIndex].DataBoundItem as ViewStockItem;
+            if (viewStockItem == null)
             {
                 return;
             }
